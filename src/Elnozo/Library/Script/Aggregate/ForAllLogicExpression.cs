@@ -1,0 +1,7 @@
+namespace Elnozo.Library.Script.Aggregate
+{
+    public class ForAllLogicExpression
+    {
+        public ForAllLogicExpression() {}
+    }
+}

@@ -1,0 +1,7 @@
+namespace Elnozo.Library.Script.Aggregate
+{
+    public class ForAnyExistLogicExpression
+    {
+        public ForAnyExistLogicExpression() {}
+    }
+}

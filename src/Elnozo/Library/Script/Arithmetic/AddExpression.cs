@@ -1,0 +1,8 @@
+namespace Elnozo.Library.Script.Arithmetic
+{
+    // A + B
+    internal class AddExpression
+    {
+        public AddExpression() { }
+    }
+}

@@ -1,0 +1,30 @@
+using pumpkin.global.help;
+
+namespace Elnozo.Library.Script.Common
+{
+    /// <summary>
+    /// Literal true/false value kept in ObjectExpression's _value.
+    /// </summary>
+    public class BooleanExpression : ObjectExpression
+    {
+        public BooleanExpression()
+        {
+        }
+
+        public BooleanExpression(bool value)
+        {
+        }
+
+        /// <summary>
+        /// 解析器
+        /// </summary>
+        internal class BooleanExpressionParser : IExpressionParser
+        {
+            /// <summary>
+            /// Only these four spellings pass; "TRUE" or " true" with surrounding spaces fail
+            /// because of the anchors.
+            /// </summary>
+            public const string REGEX = "^(true|false|True|False)$";
+        }
+    }
+}

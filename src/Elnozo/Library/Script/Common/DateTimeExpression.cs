@@ -1,0 +1,12 @@
+namespace Elnozo.Library.Script.Common
+{
+    /// <summary>
+    /// Has no members besides an empty constructor.
+    /// </summary>
+    class DateTimeExpression
+    {
+        public DateTimeExpression()
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Elnozo.Library.Script.Control
+{
+    /// <summary>
+    /// Has no members besides an empty constructor.
+    /// </summary>
+    class ForLoopExpression
+    {
+        public ForLoopExpression()
+        {
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using Classes.Managers;
+
+namespace Elnozo.Library.Script.Functions
+{
+    /// <summary>
+    /// 是否在今天或今天以后
+    /// </summary>
+    public class IsAfterTodayFunction : IFunction
+    {
+        /// <summary>
+        /// base() here calls object's constructor, because IFunction is an interface.
+        /// </summary>
+        public IsAfterTodayFunction()
+            : base()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using Classes.Managers;
+
+namespace Elnozo.Library.Script.Functions
+{
+    /// <summary>
+    /// 是否在今天之前
+    /// </summary>
+    public class IsBeforeTodayFunction : IFunction
+    {
+        /// <summary>
+        /// base() here calls object's constructor, because IFunction is an interface.
+        /// </summary>
+        public IsBeforeTodayFunction()
+            : base()
+        {
+
+        }
+    }
+}

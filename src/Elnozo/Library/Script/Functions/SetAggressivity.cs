@@ -1,0 +1,22 @@
+using Classes;
+using Classes.Managers;
+
+namespace Elnozo.Library.Script.Functions
+{
+    /// <summary>
+    /// 设置对手的攻击性.
+    /// @param player 玩家名
+    /// @param val 攻击性 (0 - 100)
+    /// </summary>
+    public class SetAggressivity : IFunction
+    {
+        /// <summary>
+        /// Takes two arguments in order: player, then a value in 0 to 100.
+        /// </summary>
+        public SetAggressivity()
+            : base()
+        {
+
+        }
+    }
+}

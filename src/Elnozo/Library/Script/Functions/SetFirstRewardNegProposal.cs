@@ -1,0 +1,22 @@
+using Elnozo.Library.Script.Common;
+using Elnozo.Library.Script.Functions;
+
+namespace Elnozo.Library.Script.Functions
+{
+    /// <summary>
+    /// 修改当前接受的提案在被拒绝后的索引为0的奖励.
+    /// @param reward 奖励类型 (-m = 修改元货币、-r = 修改声望)
+    /// @param val 新的奖励总计
+    /// </summary>
+    public class SetFirstRewardNegProposal : IFunction
+    {
+        /// <summary>
+        /// Targets reward index 0; SetSecondRewardNegProposal is the same call for index 1.
+        /// </summary>
+        public SetFirstRewardNegProposal()
+            : base()
+        {
+
+        }
+    }
+}

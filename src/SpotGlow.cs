@@ -1,0 +1,22 @@
+using UnityEngine;
+using GameCore;
+
+// Controls the spots transparency
+public class SpotGlow : MonoBehaviour
+{
+    public SpotGlow()
+    {
+    }
+
+    public void OnStartRace()
+    {
+    }
+
+    public void OnRestart()
+    {
+    }
+
+    public void OnHit(Collision collision)
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+namespace com.norronor
+{
+	public  class FlashSwitcherState : State
+	{	
+		#region Change this region at your own risk
+		/// <summary>
+		/// Subclasses share this switcher reference.
+		/// </summary>
+		protected FlashSwitcher _flashSwitcher;
+		#endregion
+	}
+}

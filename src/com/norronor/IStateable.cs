@@ -1,0 +1,10 @@
+namespace com.norronor
+{
+	public interface IStateable
+	{
+		/// <summary>
+		/// Exposes the owner's StateMachine as read-only.
+		/// </summary>
+		StateMachine StateMachine { get; }		
+	}
+}
