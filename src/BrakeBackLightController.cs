@@ -1,5 +1,5 @@
 using UnityEngine;
-using GameCore;
+using static GameCore;
 
 // Fades / sets on particles for the vehicle back lights
 public class BrakeBackLightController : MonoBehaviour

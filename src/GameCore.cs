@@ -4,8 +4,7 @@ using System.Collections.Generic;
 
 using UnityEngine;
 using Classes;
-using Gameplay;
-using Gameplay.ConfigWeb;
+using static Gameplay;
 using Elnozo.Library.Script;
 
 using AppAnalytics;

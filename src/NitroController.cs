@@ -1,5 +1,5 @@
 using UnityEngine;
-using GameCore;
+using static GameCore;
 using System.Collections.Generic;
 
 // Instantiates nitro fire and color particle systems and controls its status

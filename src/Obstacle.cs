@@ -1,5 +1,5 @@
 using UnityEngine;
-using GameCore;
+using static GameCore;
 
 // Temp class used for obstacles and props in Race scene.
 public class Obstacle : MonoBehaviour

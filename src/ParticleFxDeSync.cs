@@ -1,5 +1,5 @@
 using UnityEngine;
-using GameCore;
+using static GameCore;
 
 // Controls particles visibility activation timer to avoid all particles spawn at the same time at engine preheat
 public class ParticleFxDeSync : MonoBehaviour

@@ -1,5 +1,5 @@
 using UnityEngine;
-using GameCore;
+using static GameCore;
 
 // Plays sound when there is a collision with pins
 public class PinSound : MonoBehaviour

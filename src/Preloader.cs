@@ -1,6 +1,6 @@
 using UnityEngine;
 using pumpkin.display;
-using GameCore;
+using static GameCore;
 
 // Preloader logic
 [AddComponentMenu("HotRod/Preloader")]

@@ -1,5 +1,5 @@
 using UnityEngine;
-using GameCore;
+using static GameCore;
 
 // Instantiates some effects depending on the gameplay
 public class ShadowController : MonoBehaviour

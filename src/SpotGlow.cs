@@ -1,5 +1,5 @@
 using UnityEngine;
-using GameCore;
+using static GameCore;
 
 // Controls the spots transparency
 public class SpotGlow : MonoBehaviour

@@ -1,5 +1,5 @@
 using UnityEngine;
-using GameCore;
+using static GameCore;
 using pumpkin.events;
 
 // Main menu vehicle & envmap handler class

@@ -1,5 +1,5 @@
 using UnityEngine;
-using GameCore;
+using static GameCore;
 
 // Instantiates vehicle zones and makes them transparent when hit by a player. Also instantiates polyfx from reaching a vehicle part visual threshold
 public class StrengthConsumableController : MonoBehaviour

@@ -1,6 +1,6 @@
 using UnityEngine;
 using pumpkin.ui;
-using GameCore;
+using static GameCore;
 
 // Controls the main menu logic & transitions. Adjusts the pivot & camera for parlor and play buttons alike
 public class UICameraBehaviour : MonoBehaviour

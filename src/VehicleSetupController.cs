@@ -1,7 +1,7 @@
 using UnityEngine;
 using SBS.Core;
 using pumpkin.events;
-using GameCore;
+using static GameCore;
 using pumpkin.display;
 using Elnozo.Library.Script;
 

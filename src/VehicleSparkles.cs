@@ -1,5 +1,5 @@
 using UnityEngine;
-using GameCore;
+using static GameCore;
 
 // Instantiates a pool of hit particles
 public class VehicleSparkles : MonoBehaviour

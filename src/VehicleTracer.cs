@@ -1,5 +1,5 @@
 using UnityEngine;
-using GameCore;
+using static GameCore;
 
 // Runs elapsed racing track position tracker from racing starting square
 // aiBtnsOn, confsetsBtnsOn is used during dev

@@ -12,7 +12,11 @@ namespace com.norronor
 		
 		public State (string id, StateMachine stateMachine)
 		{
+			_id = id;
+			_stateMachine = stateMachine;
 		}
+
+		public string Id { get { return _id; } }
 	
 		virtual public void Enter(){}
 		virtual public void Update(){}	
