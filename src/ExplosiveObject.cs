@@ -10,6 +10,13 @@ public class ExplosiveObject : MonoBehaviour
 
     private void Start()
     {
+        // The child "Gfx" is the object's model; every other child is one of its particles.
+        gfx = gameObject.GetChildWithName("Gfx");
+        particles = new List<GameObject>();
+
+        for (int i = 0, ic = transform.childCount; i < ic; ++i)
+            if (transform.GetChild(i).gameObject != gfx)
+                particles.Add(transform.GetChild(i).gameObject);
     }
 
     private void OnCollisionEnter(Collision collision)

@@ -39,6 +39,11 @@ public class GameCamera : MonoBehaviour
 
     protected static GameCamera instance = null;
 
+    public static GameCamera Instance
+    {
+        get { return instance; }
+    }
+
     public void StartShake(GameCamera.ShakeData shakeData)
     {
     }

@@ -231,6 +231,7 @@ public partial class GameCore : MonoBehaviour
         LoadPlayerPrefs();
         SceneName = "_null";
         proposalManager = new ProposalManager();
+        CreateManagers();
 
         ConnectivityLog.Instance.MinLevel = ConnectivityLog.Debug;
         Connectivity.UseTestServer = true;

@@ -138,10 +138,18 @@ public partial class GameSounds : MonoBehaviour
 
     public void StopMusicSource()
     {
+        if (musicSource != null)
+            musicSource.Stop();
     }
 
     public void ChangeMusic(int Idx, bool loop = true)
     {
+        if (musicSource == null)
+            musicSource = gameObject.AddComponent<AudioSource>();
+
+        musicSource.clip = musicClips[Idx];
+        musicSource.loop = loop;
+        musicSource.Play();
     }
 
     public void SetMusicVolume(float vol)

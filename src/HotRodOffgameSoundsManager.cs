@@ -149,6 +149,7 @@ public partial class HotRodOffgameSoundsManager : MonoBehaviour {
 	private void PlayChangeEpisode()
 	{
 		episodeChangeSource.PlayOneShot(change_episode);
+		episodeChanging = true;
 	}
 	
 	private void PlayGeneralSound(OffgameSound sound)

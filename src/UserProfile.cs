@@ -1,4 +1,5 @@
 using pumpkin.managers;
+using System.Collections.Generic;
 
 // Saves/loads progression and unlocked items. Profile deletion as well.
 // Keeps track of global statistics
@@ -27,6 +28,23 @@ public class UserProfile
     public int rampDone;
 
     private long deltaSeconds = 0;
+
+    // The player's cars, the one driven and the rented one (ID "NullCar": none)
+    public List<Classes.VehicleInfo> cars = new List<Classes.VehicleInfo>();
+    public Classes.VehicleInfo playerCar;
+    public Classes.VehicleInfo rentingCar = new Classes.VehicleInfo("NullCar");
+
+    protected static UserProfile instance;
+
+    public static UserProfile Instance
+    {
+        get
+        {
+            if (instance == null)
+                instance = new UserProfile();
+            return instance;
+        }
+    }
 
 
     public void LoadUserProfile()

@@ -20,6 +20,12 @@ public class VehicleSetupController : MonoBehaviour
     }
 
     public string vehicleId;
+    public string _ID;
+    public Classes.VehicleInfo.ConfsetType _confsetType;
+    public float _durability;
+    public SBS.Racing.VehicleAddons _addons;
+    public bool _reloadData;
+    public bool _reloadConfigs;
     public Classes.VehicleInfo vehicleInfo;
     public Classes.VehicleInfo vehicleInfoOrig;
     public float displacementAtRest;

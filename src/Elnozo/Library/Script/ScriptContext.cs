@@ -12,8 +12,15 @@ namespace Elnozo.Library.Script
         /// </summary>
         public List<IRuntimePortal> _portals;
 
+        /// <summary>
+        /// Named values the script reads by plain name (SetContext stores them).
+        /// </summary>
+        public Dictionary<string, object> Variables;
+
         public ScriptContext()
         {
+            _portals = new List<IRuntimePortal>();
+            Variables = new Dictionary<string, object>();
         }
 
         /// <summary>
@@ -22,6 +29,15 @@ namespace Elnozo.Library.Script
         /// <param name="portal"></param>
         public void AddPortal(IRuntimePortal portal)
         {
+            _portals.Add(portal);
+        }
+
+        /// <summary>
+        /// Stores a named value (e.g. "Gameplay") for scripts to read.
+        /// </summary>
+        public void SetContext(string name, object value)
+        {
+            Variables[name] = value;
         }
     }
 }

@@ -31,6 +31,25 @@ namespace Elnozo.Library.Script
         static ScriptParser()
         {
 
+            _parsers = new List<IExpressionParser>();
+            _parsers.Add(new BooleanExpression.BooleanExpressionParser());
+            _parsers.Add(new IntegerExpression.IntegerExpressionParser());
+            _parsers.Add(new StringExpression.StringExpressionParser());
+            _parsers.Add(new ExternalAvailableExpression.ExternalAvailableExpressionParser());
+            _parsers.Add(new DecimalExpression.DecimalExpressionParser());
+            _parsers.Add(new AvailableExpression.AvailableExpressionParser());
+            _parsers.Add(new FunctionExpression.FunctionExpressionParser());
+            _parsers.Add(new NotExpression.NegateExpressionParser());
+            _parsers.Add(new OrExpression.OrExpressionParser());
+            _parsers.Add(new AndExpression.AndExpressionParser());
+            _parsers.Add(new EqualExpression.EqualExpressionParser());
+            _parsers.Add(new NotEqualExpression.NotEqualExpressionParser());
+            _parsers.Add(new GreaterThanExpression.GreaterThanExpressionParser());
+            _parsers.Add(new GreaterThanEqualExpression.GreaterThanEqualExpressionParser());
+            _parsers.Add(new LessThanExpression.LessThanExpressionParser());
+            _parsers.Add(new LessThanEqualExpression.LessThanEqualExpressionParser());
+            _parsers.Add(new Expression.ExpressionParser());
+            Register();
         }
 
         /// <summary>
@@ -38,7 +57,23 @@ namespace Elnozo.Library.Script
         /// </summary>
         public static void Register()
         {
+            _parsers.Sort(new ExpressionParserByPriorityComparer());
+        }
 
+        /// <summary>
+        /// Tries the parsers in priority order: the first whose grammar holds parses the code
+        /// (null when none holds).
+        /// </summary>
+        public static Expression Parse(string code)
+        {
+            foreach (IExpressionParser parser in _parsers)
+            {
+                if (parser.CheckGrammar(code))
+                {
+                    return parser.Parse(code);
+                }
+            }
+            return null;
         }
 
         /// <summary>

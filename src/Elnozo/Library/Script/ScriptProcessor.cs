@@ -29,6 +29,21 @@ namespace Elnozo.Library.Script
         /// <param name="context"></param>
         public ScriptProcessor(ScriptContext context)
         {
+            _context = context;
+        }
+
+        /// <summary>
+        /// Parses one line of script and evaluates it in the context; null when the line does not
+        /// parse.
+        /// </summary>
+        public object Run(string line)
+        {
+            Expression expression = ScriptParser.Parse(line);
+            if (expression == null)
+            {
+                return null;
+            }
+            return expression.Evaluate(_context);
         }
     }
 }

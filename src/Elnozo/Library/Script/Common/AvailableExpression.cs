@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using pumpkin.global.help;
 
 namespace Elnozo.Library.Script.Common
@@ -17,6 +19,16 @@ namespace Elnozo.Library.Script.Common
 
         public AvailableExpression(string availableName)
         {
+            _availableName = availableName;
+        }
+
+        /// <summary>
+        /// Reads the context's variable of that name (null when it has none).
+        /// </summary>
+        public override object Evaluate(ScriptContext context)
+        {
+            context.Variables.TryGetValue(_availableName, out _value);
+            return _value;
         }
 
         #region IExpressionParser 实现
@@ -24,6 +36,36 @@ namespace Elnozo.Library.Script.Common
         internal class AvailableExpressionParser : IExpressionParser
         {
             public const string REGEX = "^[a-zA-Z]\\w*$";
+
+            public ExpressionPriority Priority
+            {
+                get { return ExpressionPriority.AtomLow; }
+            }
+
+            public Expression Parse(string code)
+            {
+                Match match = ScriptGrammar.Match(code, null, REGEX);
+                if (match == null)
+                {
+                    return null;
+                }
+                return new AvailableExpression(match.Value);
+            }
+
+            public bool CheckGrammar(string code)
+            {
+                return ScriptGrammar.Check(code, null, REGEX);
+            }
+
+            public Expression Parse(string[] words)
+            {
+                return Parse(string.Join(" ", words));
+            }
+
+            public bool CheckGrammar(string[] words)
+            {
+                return CheckGrammar(string.Join(" ", words));
+            }
         }
 
         #endregion

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using pumpkin.global.help;
 
 namespace Elnozo.Library.Script.Common
@@ -13,6 +15,7 @@ namespace Elnozo.Library.Script.Common
 
         public DecimalExpression(double value)
         {
+            _value = value;
         }
 
         internal class DecimalExpressionParser : IExpressionParser
@@ -22,6 +25,43 @@ namespace Elnozo.Library.Script.Common
             /// but ".5" and "3." do not.
             /// </summary>
             public const string REGEX = "^[+-]?[\\d]+.[\\d]+$";
+
+            public ExpressionPriority Priority
+            {
+                get { return ExpressionPriority.AtomLow; }
+            }
+
+            public Expression Parse(string code)
+            {
+                Match match = ScriptGrammar.Match(code, null, REGEX);
+                if (match == null)
+                {
+                    return null;
+                }
+                // The "." of the pattern stands for any character, so text such as "1x5" holds the grammar
+                // without being a number.
+                double value;
+                if (!double.TryParse(match.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value))
+                {
+                    return null;
+                }
+                return new DecimalExpression(value);
+            }
+
+            public bool CheckGrammar(string code)
+            {
+                return ScriptGrammar.Check(code, null, REGEX);
+            }
+
+            public Expression Parse(string[] words)
+            {
+                return Parse(string.Join(" ", words));
+            }
+
+            public bool CheckGrammar(string[] words)
+            {
+                return CheckGrammar(string.Join(" ", words));
+            }
         }
     }
 }

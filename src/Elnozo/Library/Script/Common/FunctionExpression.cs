@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using Elnozo.Library.Script.Functions;
 using pumpkin.global.help;
 
@@ -16,6 +18,29 @@ namespace Elnozo.Library.Script.Common
 
         public FunctionExpression(string fnName)
         {
+            _fnName = fnName;
+        }
+
+        /// <summary>
+        /// Evaluates the arguments and asks the first function executor of the context that has
+        /// the function to run it (null when none has it).
+        /// </summary>
+        public override object Evaluate(ScriptContext context)
+        {
+            object[] arguments = new object[_subExpressions.Count];
+            for (int i = 0; i < arguments.Length; i++)
+            {
+                arguments[i] = _subExpressions[i].Evaluate(context);
+            }
+            foreach (IRuntimePortal portal in context._portals)
+            {
+                IFunctionExecutor executor = portal as IFunctionExecutor;
+                if (executor != null && executor.Contains(_fnName))
+                {
+                    return executor.Execute(_fnName, arguments);
+                }
+            }
+            return null;
         }
 
         #region IExpressionParser 实现    
@@ -23,6 +48,47 @@ namespace Elnozo.Library.Script.Common
         internal class FunctionExpressionParser : IExpressionParser
         {
             public const string REGEX = "^([A-Za-z]+)\\(([@ ,\"A-Za-z0-9._]+)\\)$";
+
+            public ExpressionPriority Priority
+            {
+                get { return ExpressionPriority.OperatorHigh; }
+            }
+
+            public Expression Parse(string code)
+            {
+                Match match = ScriptGrammar.Match(code, null, REGEX);
+                if (match == null)
+                {
+                    return null;
+                }
+                // Arguments are split at commas; "Fn( )" is a call without arguments.
+                string arguments = match.Groups[2].Value;
+                List<Expression> operands = arguments.Trim().Length == 0
+                    ? new List<Expression>()
+                    : ScriptGrammar.ParseAll(arguments.Split(','));
+                if (operands == null)
+                {
+                    return null;
+                }
+                FunctionExpression expression = new FunctionExpression(match.Groups[1].Value);
+                expression._subExpressions = operands;
+                return expression;
+            }
+
+            public bool CheckGrammar(string code)
+            {
+                return ScriptGrammar.Check(code, null, REGEX);
+            }
+
+            public Expression Parse(string[] words)
+            {
+                return Parse(string.Join(" ", words));
+            }
+
+            public bool CheckGrammar(string[] words)
+            {
+                return CheckGrammar(string.Join(" ", words));
+            }
         }
 
         #endregion

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using pumpkin.global.help;
 
 namespace Elnozo.Library.Script.Common
@@ -13,6 +15,7 @@ namespace Elnozo.Library.Script.Common
 
         public IntegerExpression(int value)
         {
+            _value = value;
         }
 
         /// <summary>
@@ -25,6 +28,36 @@ namespace Elnozo.Library.Script.Common
             /// sets no length limit.
             /// </summary>
             public const string REGEX = "^[+-]?[\\d]+$";
+
+            public ExpressionPriority Priority
+            {
+                get { return ExpressionPriority.AtomHigh; }
+            }
+
+            public Expression Parse(string code)
+            {
+                Match match = ScriptGrammar.Match(code, null, REGEX);
+                if (match == null)
+                {
+                    return null;
+                }
+                return new IntegerExpression(int.Parse(match.Value, System.Globalization.CultureInfo.InvariantCulture));
+            }
+
+            public bool CheckGrammar(string code)
+            {
+                return ScriptGrammar.Check(code, null, REGEX);
+            }
+
+            public Expression Parse(string[] words)
+            {
+                return Parse(string.Join(" ", words));
+            }
+
+            public bool CheckGrammar(string[] words)
+            {
+                return CheckGrammar(string.Join(" ", words));
+            }
         }
     }
 }

@@ -17,6 +17,7 @@ namespace Elnozo.Library.Script.Common
 
         public ObjectExpression(object value)
         {
+            _value = value;
         }
 
         /// <summary>
@@ -28,7 +29,16 @@ namespace Elnozo.Library.Script.Common
             // subclasses.
             set
             {
+                _value = value;
             }
+        }
+
+        /// <summary>
+        /// A literal gives its value.
+        /// </summary>
+        public override object Evaluate(ScriptContext context)
+        {
+            return _value;
         }
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using pumpkin.global.help;
 
 namespace Elnozo.Library.Script.Common
@@ -14,6 +16,7 @@ namespace Elnozo.Library.Script.Common
 
         public StringExpression(string value)
         {
+            _value = value;
         }
 
         /// <summary>
@@ -23,6 +26,36 @@ namespace Elnozo.Library.Script.Common
         {
             // 正则
             public const string REGEX = "^\"(.*)\"$";
+
+            public ExpressionPriority Priority
+            {
+                get { return ExpressionPriority.AtomHigh; }
+            }
+
+            public Expression Parse(string code)
+            {
+                Match match = ScriptGrammar.Match(code, null, REGEX);
+                if (match == null)
+                {
+                    return null;
+                }
+                return new StringExpression(match.Groups[1].Value);
+            }
+
+            public bool CheckGrammar(string code)
+            {
+                return ScriptGrammar.Check(code, null, REGEX);
+            }
+
+            public Expression Parse(string[] words)
+            {
+                return Parse(string.Join(" ", words));
+            }
+
+            public bool CheckGrammar(string[] words)
+            {
+                return CheckGrammar(string.Join(" ", words));
+            }
         }
     }
 }

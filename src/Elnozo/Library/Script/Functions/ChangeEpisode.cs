@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using Classes.Managers;
 
 namespace Elnozo.Library.Script.Functions
@@ -14,6 +16,22 @@ namespace Elnozo.Library.Script.Functions
             : base()
         {
 
+        }
+
+        public string Name
+        {
+            get { return "ChangeEpisode"; }
+        }
+
+        public System.Type ReturnType
+        {
+            get { return typeof(bool); }
+        }
+
+        public object Execute(params object[] paras)
+        {
+            GameCore.Instance.OnChangeEpisode(Convert.ToString(paras[0], CultureInfo.InvariantCulture));
+            return true;
         }
     }
 }

@@ -15,5 +15,21 @@ namespace Elnozo.Library.Script.Functions
         {
 
         }
+
+        public string Name
+        {
+            get { return "CurrentCar"; }
+        }
+
+        public System.Type ReturnType
+        {
+            get { return typeof(string); }
+        }
+
+        public object Execute(params object[] paras)
+        {
+            Classes.VehicleInfo car = UserProfile.Instance.playerCar;
+            return car != null ? car.ID : null;
+        }
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Elnozo.Library.Script.Functions
 {
     /// <summary>
@@ -12,6 +14,35 @@ namespace Elnozo.Library.Script.Functions
             : base()
         {
 
+        }
+
+        public string Name
+        {
+            get { return "DoesContainWord"; }
+        }
+
+        public System.Type ReturnType
+        {
+            get { return typeof(bool); }
+        }
+
+        public object Execute(params object[] paras)
+        {
+            string src = paras[0] as string;
+            string words = paras[1] as string;
+            if (src == null || words == null)
+            {
+                return false;
+            }
+            List<string> srcWords = new List<string>(src.Split(' '));
+            foreach (string word in words.Split(' '))
+            {
+                if (word.Length > 0 && !srcWords.Contains(word))
+                {
+                    return false;
+                }
+            }
+            return true;
         }
     }
 }

@@ -1,3 +1,5 @@
+using System.Text.RegularExpressions;
+
 namespace Elnozo.Library.Script.Functions
 {
     /// <summary>
@@ -12,6 +14,26 @@ namespace Elnozo.Library.Script.Functions
             : base()
         {
 
+        }
+
+        public string Name
+        {
+            get { return "DoesMatchRegex"; }
+        }
+
+        public System.Type ReturnType
+        {
+            get { return typeof(bool); }
+        }
+
+        public object Execute(params object[] paras)
+        {
+            string src = paras[0] as string;
+            if (src == null)
+            {
+                return false;
+            }
+            return Regex.IsMatch(src, (string)paras[1]);
         }
     }
 }

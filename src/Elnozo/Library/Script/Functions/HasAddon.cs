@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using Classes.Managers;
 
 namespace Elnozo.Library.Script.Functions
@@ -14,6 +16,51 @@ namespace Elnozo.Library.Script.Functions
             : base()
         {
 
+        }
+
+        public string Name
+        {
+            get { return "HasAddon"; }
+        }
+
+        public System.Type ReturnType
+        {
+            get { return typeof(bool); }
+        }
+
+        public object Execute(params object[] paras)
+        {
+            string id = Convert.ToString(paras[0], CultureInfo.InvariantCulture);
+            Classes.VehicleInfo car = UserProfile.Instance.playerCar;
+            if (car == null)
+            {
+                return false;
+            }
+            foreach (Classes.VehicleInfo.BaseModelAddons addons in car.addons)
+            {
+                foreach (Classes.VehicleInfo.Part part in addons.liveries)
+                {
+                    if (part.id == id)
+                    {
+                        return true;
+                    }
+                }
+                foreach (Classes.VehicleInfo.Part part in addons.decals)
+                {
+                    if (part.id == id)
+                    {
+                        return true;
+                    }
+                }
+                foreach (Classes.VehicleInfo.Part part in addons.consumables)
+                {
+                    if (part.id == id)
+                    {
+                        return true;
+                    }
+                }
+            }
+            return false;
         }
     }
 }

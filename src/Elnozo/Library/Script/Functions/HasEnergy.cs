@@ -1,3 +1,6 @@
+using System;
+using System.Globalization;
+
 namespace Elnozo.Library.Script.Functions
 {
     /// <summary>
@@ -12,6 +15,21 @@ namespace Elnozo.Library.Script.Functions
             : base()
         {
 
+        }
+
+        public string Name
+        {
+            get { return "HasEnergy"; }
+        }
+
+        public System.Type ReturnType
+        {
+            get { return typeof(bool); }
+        }
+
+        public object Execute(params object[] paras)
+        {
+            return GameCore.Instance.energyManager.energy >= Convert.ToInt32(paras[0], CultureInfo.InvariantCulture);
         }
     }
 }

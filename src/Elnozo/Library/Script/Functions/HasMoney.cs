@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using Classes.Managers;
 
 namespace Elnozo.Library.Script.Functions
@@ -14,6 +16,21 @@ namespace Elnozo.Library.Script.Functions
             : base()
         {
 
+        }
+
+        public string Name
+        {
+            get { return "HasMoney"; }
+        }
+
+        public System.Type ReturnType
+        {
+            get { return typeof(bool); }
+        }
+
+        public object Execute(params object[] paras)
+        {
+            return GameCore.Instance.GetMoney() >= Convert.ToInt32(paras[0], CultureInfo.InvariantCulture);
         }
     }
 }

@@ -10,5 +10,20 @@ namespace Elnozo.Library.Script.Functions
         {
 
         }
+
+        public string Name
+        {
+            get { return "IF"; }
+        }
+
+        public System.Type ReturnType
+        {
+            get { return typeof(object); }
+        }
+
+        public object Execute(params object[] paras)
+        {
+            return (bool)paras[0] ? paras[1] : paras[2];
+        }
     }
 }

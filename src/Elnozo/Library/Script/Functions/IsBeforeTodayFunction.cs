@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using Classes.Managers;
 
 namespace Elnozo.Library.Script.Functions
@@ -14,6 +16,24 @@ namespace Elnozo.Library.Script.Functions
             : base()
         {
 
+        }
+
+        public string Name
+        {
+            get { return "IsBeforeToday"; }
+        }
+
+        public System.Type ReturnType
+        {
+            get { return typeof(bool); }
+        }
+
+        public object Execute(params object[] paras)
+        {
+            DateTime date = paras[0] is DateTime
+                ? (DateTime)paras[0]
+                : DateTime.Parse(Convert.ToString(paras[0], CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
+            return date.Date < DateTime.Today;
         }
     }
 }

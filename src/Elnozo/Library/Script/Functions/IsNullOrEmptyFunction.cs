@@ -13,5 +13,20 @@ namespace Elnozo.Library.Script.Functions
         {
 
         }
+
+        public string Name
+        {
+            get { return "IsNullOrEmpty"; }
+        }
+
+        public System.Type ReturnType
+        {
+            get { return typeof(bool); }
+        }
+
+        public object Execute(params object[] paras)
+        {
+            return string.IsNullOrEmpty(paras[0] as string);
+        }
     }
 }

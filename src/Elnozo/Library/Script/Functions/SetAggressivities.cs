@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using Classes;
 using Classes.Managers;
 
@@ -18,6 +20,28 @@ namespace Elnozo.Library.Script.Functions
             : base()
         {
 
+        }
+
+        public string Name
+        {
+            get { return "SetAggressivities"; }
+        }
+
+        public System.Type ReturnType
+        {
+            get { return typeof(bool); }
+        }
+
+        public object Execute(params object[] paras)
+        {
+            Character character = Character.Get((string)paras[0]);
+            if (character == null)
+            {
+                return false;
+            }
+            character.aggressivityMin = Convert.ToSingle(paras[1], CultureInfo.InvariantCulture);
+            character.aggressivityMax = Convert.ToSingle(paras[2], CultureInfo.InvariantCulture);
+            return true;
         }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using Elnozo.Library.Script.Common;
 using Elnozo.Library.Script.Functions;
 
@@ -17,6 +19,27 @@ namespace Elnozo.Library.Script.Functions
             : base()
         {
 
+        }
+
+        public string Name
+        {
+            get { return "SetAntiSurpass"; }
+        }
+
+        public System.Type ReturnType
+        {
+            get { return typeof(bool); }
+        }
+
+        public object Execute(params object[] paras)
+        {
+            Character character = Character.Get((string)paras[0]);
+            if (character == null)
+            {
+                return false;
+            }
+            character.asurpass = Convert.ToSingle(paras[1], CultureInfo.InvariantCulture);
+            return true;
         }
     }
 }

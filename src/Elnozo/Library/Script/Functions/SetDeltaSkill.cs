@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using Classes;
 using Classes.Managers;
 
@@ -12,6 +14,27 @@ namespace Elnozo.Library.Script.Functions
             : base()
         {
 
+        }
+
+        public string Name
+        {
+            get { return "SetDeltaSkill"; }
+        }
+
+        public System.Type ReturnType
+        {
+            get { return typeof(bool); }
+        }
+
+        public object Execute(params object[] paras)
+        {
+            Character character = Character.Get((string)paras[0]);
+            if (character == null)
+            {
+                return false;
+            }
+            character.deltaSkill = Convert.ToSingle(paras[1], CultureInfo.InvariantCulture);
+            return true;
         }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using Elnozo.Library.Script.Common;
 using Elnozo.Library.Script.Functions;
 
@@ -17,6 +19,39 @@ namespace Elnozo.Library.Script.Functions
             : base()
         {
 
+        }
+
+        public string Name
+        {
+            get { return "SetFirstRewardNegProposal"; }
+        }
+
+        public System.Type ReturnType
+        {
+            get { return typeof(bool); }
+        }
+
+        public object Execute(params object[] paras)
+        {
+            return Set(0, paras);
+        }
+
+        /// <summary>
+        /// Sets the kind ("-m" money, "-r" respect) and total of the accepted proposal's refused
+        /// reward at that index; false when no proposal is accepted.
+        /// </summary>
+        internal static bool Set(int index, object[] paras)
+        {
+            ProposalManager.Proposal proposal = GameCore.Instance.proposalManager.acceptedProposal;
+            if (proposal == null)
+            {
+                return false;
+            }
+            ProposalManager.Reward reward = new ProposalManager.Reward();
+            reward.kind = (string)paras[0];
+            reward.value = Convert.ToInt32(paras[1], CultureInfo.InvariantCulture);
+            proposal.refusedRewards[index] = reward;
+            return true;
         }
     }
 }

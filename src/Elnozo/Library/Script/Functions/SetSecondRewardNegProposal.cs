@@ -19,5 +19,20 @@ namespace Elnozo.Library.Script.Functions
         {
 
         }
+
+        public string Name
+        {
+            get { return "SetSecondRewardNegProposal"; }
+        }
+
+        public System.Type ReturnType
+        {
+            get { return typeof(bool); }
+        }
+
+        public object Execute(params object[] paras)
+        {
+            return SetFirstRewardNegProposal.Set(1, paras);
+        }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using pumpkin.global.help;
 using Classes;
 using Classes.Managers;
@@ -20,6 +22,41 @@ namespace Elnozo.Library.Script.Functions
         {
 
         }
+
+        public string Name
+        {
+            get { return "SetSkill"; }
+        }
+
+        public System.Type ReturnType
+        {
+            get { return typeof(bool); }
+        }
+
+        public object Execute(params object[] paras)
+        {
+            return Set((string)paras[0], (string)paras[1], "", paras[2]);
+        }
+
+        /// <summary>
+        /// The nine skill names, in SetSkills' argument order.
+        /// </summary>
+        internal static readonly string[] SKILLS = { "adherence", "aerodynamism", "driftSkill", "speed", "transmission", "durability", "agressivity", "tbr", "asurpass" };
+
+        /// <summary>
+        /// Writes the skill (suffix "" for its value, "Start" for its start value) of the named
+        /// character; false when the character or the skill name is unknown.
+        /// </summary>
+        internal static bool Set(string player, string skill, string suffix, object value)
+        {
+            Character character = Character.Get(player);
+            if (character == null || Array.IndexOf(SKILLS, skill) < 0)
+            {
+                return false;
+            }
+            typeof(Character).GetField(skill + suffix).SetValue(character, Convert.ToSingle(value, CultureInfo.InvariantCulture));
+            return true;
+        }
     }
 
     /// <summary>
@@ -36,6 +73,21 @@ namespace Elnozo.Library.Script.Functions
             : base()
         {
 
+        }
+
+        public string Name
+        {
+            get { return "SetSkillStart"; }
+        }
+
+        public System.Type ReturnType
+        {
+            get { return typeof(bool); }
+        }
+
+        public object Execute(params object[] paras)
+        {
+            return SetSkill.Set((string)paras[0], (string)paras[1], "Start", paras[2]);
         }
     }
 
@@ -63,6 +115,30 @@ namespace Elnozo.Library.Script.Functions
         {
 
         }
+
+        public string Name
+        {
+            get { return "SetSkills"; }
+        }
+
+        public System.Type ReturnType
+        {
+            get { return typeof(bool); }
+        }
+
+        public object Execute(params object[] paras)
+        {
+            Character character = Character.Get((string)paras[0]);
+            if (character == null)
+            {
+                return false;
+            }
+            for (int i = 0; i < SetSkill.SKILLS.Length; i++)
+            {
+                SetSkill.Set(character.name, SetSkill.SKILLS[i], "", paras[i + 1]);
+            }
+            return true;
+        }
     }
 
     /// <summary>
@@ -79,6 +155,27 @@ namespace Elnozo.Library.Script.Functions
             : base()
         {
 
+        }
+
+        public string Name
+        {
+            get { return "SetStrength"; }
+        }
+
+        public System.Type ReturnType
+        {
+            get { return typeof(bool); }
+        }
+
+        public object Execute(params object[] paras)
+        {
+            Character character = Character.Get((string)paras[0]);
+            if (character == null)
+            {
+                return false;
+            }
+            character.strength = Convert.ToSingle(paras[1], CultureInfo.InvariantCulture);
+            return true;
         }
     }
 
@@ -99,6 +196,30 @@ namespace Elnozo.Library.Script.Functions
             : base()
         {
 
+        }
+
+        public string Name
+        {
+            get { return "SetStrengths"; }
+        }
+
+        public System.Type ReturnType
+        {
+            get { return typeof(bool); }
+        }
+
+        public object Execute(params object[] paras)
+        {
+            Character character = Character.Get((string)paras[0]);
+            if (character == null)
+            {
+                return false;
+            }
+            character.engine = Convert.ToSingle(paras[1], CultureInfo.InvariantCulture);
+            character.def = Convert.ToSingle(paras[2], CultureInfo.InvariantCulture);
+            character.speedMax = Convert.ToSingle(paras[3], CultureInfo.InvariantCulture);
+            character.acc = Convert.ToSingle(paras[4], CultureInfo.InvariantCulture);
+            return true;
         }
     }
 }

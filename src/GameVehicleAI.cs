@@ -1,0 +1,6 @@
+using UnityEngine;
+
+// An AI driver of a vehicle.
+public class GameVehicleAI : MonoBehaviour
+{
+}

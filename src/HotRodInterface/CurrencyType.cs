@@ -1,0 +1,8 @@
+namespace HotRodInterface
+{
+    public enum CurrencyType
+    {
+        Money,
+        Crowns,
+    }
+}

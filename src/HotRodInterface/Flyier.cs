@@ -1,0 +1,7 @@
+namespace HotRodInterface
+{
+    // An on-screen flyer (gear shift prompts of VehicleController).
+    public class Flyier
+    {
+    }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+// The Norronor API's manager, kept by the Preloader.
+public class NorronorAPIManager : MonoBehaviour
+{
+}

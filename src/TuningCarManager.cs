@@ -1,0 +1,6 @@
+using UnityEngine;
+
+// The main scene's car tuning manager ("MainScripts/TuningCarManager")
+public class TuningCarManager : MonoBehaviour
+{
+}

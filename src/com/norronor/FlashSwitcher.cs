@@ -1,0 +1,7 @@
+namespace com.norronor
+{
+	// Switches the Flash views; FlashSwitcherState keeps one.
+	public class FlashSwitcher
+	{
+	}
+}

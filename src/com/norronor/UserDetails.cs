@@ -1,0 +1,7 @@
+namespace com.norronor
+{
+	// A user's details, carried by UserDetailsEventArgs.
+	public class UserDetails
+	{
+	}
+}

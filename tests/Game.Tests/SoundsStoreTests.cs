@@ -1,0 +1,298 @@
+using System;
+using System.IO;
+using System.Reflection;
+using HotRodInterface;
+using UnityEngine;
+using Xunit;
+using Sound = HotRodOffgameSoundsManager.OffgameSound;
+using Loop = HotRodOffgameSoundsManager.OffgameLoopSound;
+
+// J8 store, J9 rate-it, J10 notifications, J11 menu sounds, J12 race sounds.
+public class SoundsStoreTests : IDisposable
+{
+    private TextWriter console = Console.Out;
+    private StringWriter log = new StringWriter();
+    private string prefsPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".prefs");
+
+    public SoundsStoreTests()
+    {
+        foreach (GameObject go in UnityEngine.Object.FindObjectsOfType<GameObject>())
+            UnityEngine.Object.Destroy(go);
+        PlayerPrefs.FilePath = prefsPath;
+        Time.time = 0f;
+        Time.deltaTime = 0f;
+        Application.isMobilePlatform = false;
+        AppSettings.lowSystem = false;
+        AppSettings.testNotifications = false;
+        GameOptions.MuteFXSound = 1f;
+        Console.SetOut(log);
+    }
+
+    public void Dispose()
+    {
+        Console.SetOut(console);
+        File.Delete(prefsPath);
+    }
+
+    private static FieldInfo Static(Type type, string field) => type.GetField(field, BindingFlags.Static | BindingFlags.NonPublic);
+
+    private static AudioClip Clip(string name) => new AudioClip { name = name };
+
+    [Fact]
+    public void J8_ReleaseBuildWithoutStoreBuysNothingAndLogsWhy()
+    {
+        Assert.False(Debug.isDebugBuild);
+        HotRodInAppManager store = new GameObject("HotRodInAppManager").AddComponent<HotRodInAppManager>();
+        store.SendMessage("Start");
+
+        store.PurchaseProduct(CurrencyType.Money, 2);
+        store.PurchaseProduct(CurrencyType.Crowns, 0);
+
+        Assert.Contains("Warning: inAppPurchases: UNAVAILABLE -> Product not purchased:com.elnozo.Circuit.money.3", log.ToString());
+        Assert.Contains("Product not purchased:com.elnozo.Circuit.crowns.1", log.ToString());
+        Assert.DoesNotContain("mockup", log.ToString());
+        Assert.False(File.Exists(prefsPath));
+
+        // provideContent: no product list came from the store, so nothing is credited; progress saved.
+        InAppEventManager.RaiseTransactionComplete("com.elnozo.Circuit.money.3");
+
+        Assert.Contains("Call Back complete for product person = com.elnozo.Circuit.money.3", log.ToString());
+        Assert.True(File.Exists(prefsPath));
+    }
+
+    // A program start: fresh statics, no level loaded yet, the saved prefs read again.
+    private static void StartRateIt()
+    {
+        Static(typeof(HotRodRateIt), "instance").SetValue(null, null);
+        Application.LoadLevel("");
+        PlayerPrefs.FilePath = PlayerPrefs.FilePath;
+        new GameObject("HotRodRateIt").AddComponent<HotRodRateIt>();
+    }
+
+    private static int Pref(string key) => PlayerPrefs.GetInt("RateIt" + key);
+
+    private static void SaveRateIt(string version, int plays, int threshold, int shown, int sessions)
+    {
+        PlayerPrefs.SetString("RateItVersion", version);
+        PlayerPrefs.SetInt("RateItPlaysCounter", plays);
+        PlayerPrefs.SetInt("RateItPlaysThreshold", threshold);
+        PlayerPrefs.SetInt("RateItShownCounter", shown);
+        PlayerPrefs.SetInt("RateItSessionCounter", sessions);
+        PlayerPrefs.Save();
+    }
+
+    [Fact]
+    public void J9_PromptRequestedOnThirdPlayAndAlertButtonCallsThePage()
+    {
+        StartRateIt();
+        GameObject rateIt = GameObject.Find("HotRodRateIt");
+        Assert.Equal(3, Pref("PlaysThreshold"));
+        for (int i = 0; i < 3; ++i)
+        {
+            rateIt.SendMessage("OnStartGame");
+            rateIt.SendMessage("OnRaceEnded");
+        }
+        PlayerPrefs.Save();
+        Assert.Equal(3, Pref("PlaysCounter"));
+        Assert.Equal(3, Pref("SessionCounter"));
+
+        StartRateIt();
+
+        Assert.Equal(1, Pref("ShownCounter"));
+        Assert.Equal(6, Pref("PlaysThreshold"));
+
+        EtceteraAndroidManager.RaiseAlertButtonClicked("1");
+        Assert.Contains("ExternalCall: rateItAlertButtonClicked(1)", log.ToString());
+    }
+
+    [Fact]
+    public void RateIt_CapPinsTheThresholdAndVersionOrFewSessionsSkipThePrompt()
+    {
+        // The third prompt reaches the cap (3): the threshold is pinned to the play count.
+        SaveRateIt("", 9, 9, 2, 3);
+        StartRateIt();
+        Assert.Equal(3, Pref("ShownCounter"));
+        Assert.Equal(9, Pref("PlaysThreshold"));
+
+        // Saved version not the loaded level's name, or fewer sessions than the cap: no prompt.
+        SaveRateIt("1.0", 3, 3, 0, 5);
+        StartRateIt();
+        Assert.Equal(0, Pref("ShownCounter"));
+        SaveRateIt("", 3, 3, 0, 2);
+        StartRateIt();
+        Assert.Equal(0, Pref("ShownCounter"));
+    }
+
+    [Fact]
+    public void J10_PauseOnMobileSchedulesNotifications()
+    {
+        FieldInfo count = Static(typeof(HotRodSocial), "numDelayedNotifications");
+        count.SetValue(null, 0);
+        HotRodSocial social = new GameObject("HotRodSocial").AddComponent<HotRodSocial>();
+        Func<int> scheduled = () => (int)count.GetValue(null);
+
+        social.SendMessage("OnApplicationPause", true);     // desktop
+        Application.isMobilePlatform = true;
+        AppSettings.testNotifications = true;
+        social.SendMessage("OnApplicationPause", true);
+        Assert.Equal(0, scheduled());
+
+        // One notification a pause, then half the notifications already scheduled.
+        AppSettings.testNotifications = false;
+        foreach (int n in new[] { 1, 2, 3, 4, 6 })
+        {
+            social.SendMessage("OnApplicationPause", true);
+            social.SendMessage("OnApplicationPause", false);
+            Assert.Equal(n, scheduled());
+        }
+    }
+
+    private static HotRodOffgameSoundsManager MenuSounds(out AudioSource[] sources)
+    {
+        GameObject go = new GameObject("HotRodOffgameSoundsManager");
+        HotRodOffgameSoundsManager m = go.AddComponent<HotRodOffgameSoundsManager>();
+        foreach (FieldInfo f in typeof(HotRodOffgameSoundsManager).GetFields())
+            if (f.FieldType == typeof(AudioClip))
+                f.SetValue(m, Clip(f.Name));
+        for (int i = 0; i < 4; ++i)
+            m.garage_sound[i] = Clip("garage_sound" + i);
+        go.SendMessage("Awake");
+        go.SendMessage("Start");
+        sources = go.GetComponents<AudioSource>();
+        return m;
+    }
+
+    [Fact]
+    public void J11_MenuSoundsSourcesGarageRotationAndMusicFade()
+    {
+        HotRodOffgameSoundsManager m = MenuSounds(out AudioSource[] sources);
+        GameObject go = m.gameObject;
+
+        // One source per OffgameSound in enum order, then bar loop, music and episode change.
+        Assert.Equal(Enum.GetValues(typeof(Sound)).Length + 3, sources.Length);
+        Assert.Same(m.garage_change_tab, sources[(int)Sound.ChangeTab].clip);
+        Assert.Same(m.open_padlock, sources[(int)Sound.OpenPadlock].clip);
+        AudioSource loop = sources[18], music = sources[19];
+        Assert.Same(m.bar_loop, loop.clip);
+
+        go.SendMessage("PlayGeneralSound", Sound.MoneyHud);
+        Assert.Same(m.money_hud, sources[(int)Sound.MoneyHud].lastOneShotClip);
+        go.SendMessage("PlayGeneralLoopSound", Loop.BarLoop);
+        Assert.True(loop.isPlaying);
+        m.PlayMusicSource(HotRodOffgameSoundsManager.OffgameMusics.GarageMusic);
+        Assert.Same(m.garageMusic, music.clip);
+        Assert.True(music.isPlaying);
+
+        // Four garage sounds play their clips in rotating order, each on a free source.
+        m.StartRandomGarageSounds();
+        Time.deltaTime = 10f;
+        for (int i = 0; i < 4; ++i)
+        {
+            go.SendMessage("Update");
+            Assert.Same(m.garage_sound[i], sources[i].lastOneShotClip);
+        }
+        go.SendMessage("Update");
+        Assert.Same(m.garage_sound[0], sources[4].lastOneShotClip);
+
+        // Fade out over 2 s: halfway at 1 s, silent at 2 s, callback once.
+        Time.deltaTime = 0f;
+        Time.time = 10f;
+        int called = 0;
+        m.StartMusicFadeOut(2f, () => ++called);
+        Time.time = 11f;
+        go.SendMessage("Update");
+        Assert.Equal(0.5f, music.volume, 3);
+        Time.time = 12f;
+        go.SendMessage("Update");
+        go.SendMessage("Update");
+        Assert.Equal(0f, music.volume);
+        Assert.Equal(1, called);
+    }
+
+    [Fact]
+    public void MenuSounds_EpisodeChangeSilenceZeroFadeAndLowSystem()
+    {
+        HotRodOffgameSoundsManager m = MenuSounds(out AudioSource[] sources);
+        GameObject go = m.gameObject;
+        AudioSource loop = sources[18], music = sources[19], episode = sources[20];
+        Action garageSound = () => { m.StartRandomGarageSounds(); Time.deltaTime = 10f; go.SendMessage("Update"); Time.deltaTime = 0f; };
+
+        // While the episode change plays, general and garage sounds are silent (that garage turn is lost).
+        go.SendMessage("PlayChangeEpisode");
+        Assert.Same(m.change_episode, episode.lastOneShotClip);
+        go.SendMessage("PlayGeneralSound", Sound.Equip);
+        Assert.Null(sources[(int)Sound.Equip].lastOneShotClip);
+        garageSound();
+        Assert.DoesNotContain(sources, s => s.lastOneShotClip == m.garage_sound[0]);
+        episode.Stop();
+        go.SendMessage("Update");
+        go.SendMessage("PlayGeneralSound", Sound.Equip);
+        Assert.Same(m.garage_equip, sources[(int)Sound.Equip].lastOneShotClip);
+
+        // A zero duration fade never runs, and its callback is not called.
+        bool called = false;
+        m.StartMusicFadeOut(0f, () => called = true);
+        go.SendMessage("Update");
+        Assert.Equal(1f, music.volume);
+        Assert.False(called);
+
+        // Low system: the loop keeps a zero volume; garage sounds reuse one source, even busy.
+        AppSettings.lowSystem = true;
+        loop.volume = 0f;
+        go.SendMessage("PlayGeneralLoopSound", Loop.BarLoop);
+        Assert.Equal(0f, loop.volume);
+        Assert.True(loop.isPlaying);
+        garageSound();
+        Assert.Same(m.garage_sound[1], sources[0].lastOneShotClip);
+        garageSound();
+        Assert.Same(m.garage_sound[2], sources[0].lastOneShotClip);
+        AppSettings.lowSystem = false;
+        garageSound();
+        Assert.Same(m.garage_sound[3], sources[1].lastOneShotClip);
+        go.SendMessage("PlayGeneralLoopSound", Loop.BarLoop);
+        Assert.Equal(1f, loop.volume);
+
+        // Low system: a registered alternative replaces the clip when Awake resolves it.
+        AudioClip fix = m.garage_fix, light = Clip("light");
+        AlternativeAssetResolver.Instance.lowSystemAudioClips["garage_fix"] = light;
+        go.SendMessage("Awake");
+        Assert.Same(fix, m.garage_fix);
+        AppSettings.lowSystem = true;
+        go.SendMessage("Awake");
+        AlternativeAssetResolver.Instance.lowSystemAudioClips.Clear();
+        Assert.Same(light, m.garage_fix);
+    }
+
+    [Fact]
+    public void J12_RaceSoundsOnCameraAtFxVolumeAndMusicClips()
+    {
+        GameObject camera = new GameObject("GameCamera");
+        AudioSource cameraSource = camera.AddComponent<AudioSource>();
+        camera.AddComponent<GameCamera>();
+        GameSounds sounds = new GameObject("GameSounds").AddComponent<GameSounds>();
+        sounds.cashClip = Clip("cash");
+        sounds.hayBaleClip = Clip("hayBale");
+        sounds.musicClips = new System.Collections.Generic.List<AudioClip> { Clip("music0"), Clip("music1") };
+        GameOptions.MuteFXSound = 0.5f;
+
+        sounds.StopMusicSource();
+        GameSounds.Instance.PlayCashSound();
+        Assert.Same(sounds.cashClip, cameraSource.lastOneShotClip);
+        Assert.Equal(0.5f, cameraSource.lastOneShotVolume);
+
+        GameObject prop = new GameObject("Prop");
+        sounds.ExplosiveObjectHitted(prop);
+        AudioSource sfx = prop.transform.Find("ExplosiveObjectSFX").GetComponent<AudioSource>();
+        Assert.Same(sounds.hayBaleClip, sfx.lastOneShotClip);
+
+        sounds.ChangeMusic(1);
+        AudioSource music = sounds.GetComponent<AudioSource>();
+        Assert.Same(sounds.musicClips[1], music.clip);
+        Assert.True(music.isPlaying && music.loop);
+        sounds.ChangeMusic(0, false);
+        Assert.Single(sounds.GetComponents<AudioSource>());
+        Assert.True(music.clip == sounds.musicClips[0] && !music.loop);
+        GameSounds.Instance.StopMusicSource();
+        Assert.False(music.isPlaying);
+    }
+}
