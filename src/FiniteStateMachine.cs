@@ -8,7 +8,7 @@ public class FiniteStateMachine : MonoBehaviour
 {
     public const string InitState = "Init";
 
-    public FSMObject fsm = new FSMObject();
+    protected FSMObject fsm = new FSMObject();
 
     protected ScriptContext _context { get { return GameCore.Instance.scriptContext; } }
 

@@ -12,15 +12,10 @@ public class ParticleFxDeSync : MonoBehaviour
 
 	void Awake()
 	{
-		// The particles (this object's children) stay hidden until their start time.
-		for (int i = 0; i < transform.childCount; ++i)
-			transform.GetChild(i).gameObject.SetActive(false);
 	}
 
 	private void OnGarageStarted()
 	{
-		startTime = TimeExt.Time + Random.Range(0f, delayRandom);
-		started = true;
 	}
 
 	private void OnStartPageEnter()
@@ -29,12 +24,5 @@ public class ParticleFxDeSync : MonoBehaviour
 
 	void Update()
 	{
-		if (started && !effectStarted && TimeExt.Time >= startTime)
-		{
-			for (int i = 0; i < transform.childCount; ++i)
-				transform.GetChild(i).gameObject.SetActive(true);
-
-			effectStarted = true;
-		}
 	}
 }

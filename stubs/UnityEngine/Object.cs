@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine): not the engine. Plain objects with no rendering or physics:
 // a scene registry of alive GameObjects, a parent/child Transform hierarchy, components added with
-// AddComponent (Awake called at once), SendMessage through reflection, lazy timed Destroy and
+// AddComponent (Awake called at once, or when an inactive object is activated), SendMessage through reflection, lazy timed Destroy and
 // StartCoroutine running a routine to its end at once.
 using System;
 using System.Collections;
@@ -114,6 +114,7 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		internal GameObject _gameObject;
+		internal bool _awake;
 
 		public GameObject gameObject { get { return _gameObject; } }
 		public Transform transform { get { return _gameObject == null ? null : _gameObject.transform; } }
@@ -194,9 +195,21 @@ namespace UnityEngine
 		public Transform transform { get { return _transform; } }
 		public bool activeSelf { get { return _active; } }
 
+		// Activating an object wakes the components added while it was inactive, as the engine does.
 		public void SetActive(bool value)
 		{
 			_active = value;
+			if (value)
+				foreach (Component c in _components.ToList())
+					Wake(c);
+		}
+
+		internal static void Wake(Component c)
+		{
+			if (c._awake || c is Transform)
+				return;
+			c._awake = true;
+			Invoke(c, "Awake", null);
 		}
 
 		// Every GameObject of the scene that is alive (due timed destructions are carried out first).
@@ -210,7 +223,8 @@ namespace UnityEngine
 			T comp = new T();
 			comp._gameObject = this;
 			_components.Add(comp);
-			Invoke(comp, "Awake", null);
+			if (_active)
+				Wake(comp);
 			return comp;
 		}
 
@@ -328,6 +342,7 @@ namespace UnityEngine
 					continue;
 				Component cc = (Component)c.MemberwiseCloneInternal();
 				cc._gameObject = copy;
+				cc._awake = false;
 				copy._components.Add(cc);
 			}
 			foreach (Transform child in _transform._children)
@@ -338,9 +353,9 @@ namespace UnityEngine
 		// Awake on every component of a fresh copy, children included.
 		internal void AwakeAll()
 		{
-			foreach (Component c in _components.ToList())
-				if (!(c is Transform))
-					Invoke(c, "Awake", null);
+			if (_active)
+				foreach (Component c in _components.ToList())
+					Wake(c);
 			foreach (Transform child in _transform._children.ToList())
 				child.gameObject.AwakeAll();
 		}

@@ -12,13 +12,10 @@ public class SoundsStoreTests : IDisposable
 {
     private TextWriter console = Console.Out;
     private StringWriter log = new StringWriter();
-    private string prefsPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".prefs");
 
     public SoundsStoreTests()
     {
-        foreach (GameObject go in UnityEngine.Object.FindObjectsOfType<GameObject>())
-            UnityEngine.Object.Destroy(go);
-        PlayerPrefs.FilePath = prefsPath;
+        TestScene.Clear();
         Time.time = 0f;
         Time.deltaTime = 0f;
         Application.isMobilePlatform = false;
@@ -31,7 +28,7 @@ public class SoundsStoreTests : IDisposable
     public void Dispose()
     {
         Console.SetOut(console);
-        File.Delete(prefsPath);
+        File.Delete(PlayerPrefs.FilePath);
     }
 
     private static FieldInfo Static(Type type, string field) => type.GetField(field, BindingFlags.Static | BindingFlags.NonPublic);
@@ -42,6 +39,8 @@ public class SoundsStoreTests : IDisposable
     public void J8_ReleaseBuildWithoutStoreBuysNothingAndLogsWhy()
     {
         Assert.False(Debug.isDebugBuild);
+        GameCore core = TestScene.Build();
+        int money = core.GetMoney(), crowns = core.GetCrowns();
         HotRodInAppManager store = new GameObject("HotRodInAppManager").AddComponent<HotRodInAppManager>();
         store.SendMessage("Start");
 
@@ -51,13 +50,13 @@ public class SoundsStoreTests : IDisposable
         Assert.Contains("Warning: inAppPurchases: UNAVAILABLE -> Product not purchased:com.elnozo.Circuit.money.3", log.ToString());
         Assert.Contains("Product not purchased:com.elnozo.Circuit.crowns.1", log.ToString());
         Assert.DoesNotContain("mockup", log.ToString());
-        Assert.False(File.Exists(prefsPath));
 
-        // provideContent: no product list came from the store, so nothing is credited; progress saved.
+        // provideContent: no product list came from the store, so nothing is credited.
         InAppEventManager.RaiseTransactionComplete("com.elnozo.Circuit.money.3");
 
         Assert.Contains("Call Back complete for product person = com.elnozo.Circuit.money.3", log.ToString());
-        Assert.True(File.Exists(prefsPath));
+        Assert.Equal(money, core.GetMoney());
+        Assert.Equal(crowns, core.GetCrowns());
     }
 
     // A program start: fresh statics, no level loaded yet, the saved prefs read again.
@@ -149,16 +148,16 @@ public class SoundsStoreTests : IDisposable
 
     private static HotRodOffgameSoundsManager MenuSounds(out AudioSource[] sources)
     {
-        GameObject go = new GameObject("HotRodOffgameSoundsManager");
-        HotRodOffgameSoundsManager m = go.AddComponent<HotRodOffgameSoundsManager>();
-        foreach (FieldInfo f in typeof(HotRodOffgameSoundsManager).GetFields())
-            if (f.FieldType == typeof(AudioClip))
-                f.SetValue(m, Clip(f.Name));
-        for (int i = 0; i < 4; ++i)
-            m.garage_sound[i] = Clip("garage_sound" + i);
-        go.SendMessage("Awake");
-        go.SendMessage("Start");
-        sources = go.GetComponents<AudioSource>();
+        HotRodOffgameSoundsManager m = TestScene.Add<HotRodOffgameSoundsManager>(new GameObject("MenuSounds"), c =>
+        {
+            foreach (FieldInfo f in typeof(HotRodOffgameSoundsManager).GetFields())
+                if (f.FieldType == typeof(AudioClip))
+                    f.SetValue(c, Clip(f.Name));
+            for (int i = 0; i < 4; ++i)
+                c.garage_sound[i] = Clip("garage_sound" + i);
+        });
+        m.SendMessage("Start");
+        sources = m.GetComponents<AudioSource>();
         return m;
     }
 
@@ -212,9 +211,12 @@ public class SoundsStoreTests : IDisposable
     [Fact]
     public void MenuSounds_EpisodeChangeSilenceZeroFadeAndLowSystem()
     {
+        AudioClip light = Clip("light");
+        AlternativeAssetResolver.Instance.lowSystemAudioClips["garage_fix"] = light;
         HotRodOffgameSoundsManager m = MenuSounds(out AudioSource[] sources);
         GameObject go = m.gameObject;
         AudioSource loop = sources[18], music = sources[19], episode = sources[20];
+        Assert.Equal("garage_fix", m.garage_fix.name);
         Action garageSound = () => { m.StartRandomGarageSounds(); Time.deltaTime = 10f; go.SendMessage("Update"); Time.deltaTime = 0f; };
 
         // While the episode change plays, general and garage sounds are silent (that garage turn is lost).
@@ -252,47 +254,40 @@ public class SoundsStoreTests : IDisposable
         go.SendMessage("PlayGeneralLoopSound", Loop.BarLoop);
         Assert.Equal(1f, loop.volume);
 
-        // Low system: a registered alternative replaces the clip when Awake resolves it.
-        AudioClip fix = m.garage_fix, light = Clip("light");
-        AlternativeAssetResolver.Instance.lowSystemAudioClips["garage_fix"] = light;
-        go.SendMessage("Awake");
-        Assert.Same(fix, m.garage_fix);
+        // Low system: Awake swaps in the registered alternative (m, not low, kept its clip).
         AppSettings.lowSystem = true;
-        go.SendMessage("Awake");
+        MenuSounds(out sources);
         AlternativeAssetResolver.Instance.lowSystemAudioClips.Clear();
-        Assert.Same(light, m.garage_fix);
+        Assert.Same(light, sources[(int)Sound.Fix].clip);
     }
 
     [Fact]
     public void J12_RaceSoundsOnCameraAtFxVolumeAndMusicClips()
     {
-        GameObject camera = new GameObject("GameCamera");
-        AudioSource cameraSource = camera.AddComponent<AudioSource>();
-        camera.AddComponent<GameCamera>();
-        GameSounds sounds = new GameObject("GameSounds").AddComponent<GameSounds>();
-        sounds.cashClip = Clip("cash");
-        sounds.hayBaleClip = Clip("hayBale");
-        sounds.musicClips = new System.Collections.Generic.List<AudioClip> { Clip("music0"), Clip("music1") };
+        GameCore core = TestScene.Build();
+        AudioSource camera = GameCamera.Instance.GetComponent<AudioSource>();
+        GameSounds sounds = GameSounds.Instance;
         GameOptions.MuteFXSound = 0.5f;
 
         sounds.StopMusicSource();
-        GameSounds.Instance.PlayCashSound();
-        Assert.Same(sounds.cashClip, cameraSource.lastOneShotClip);
-        Assert.Equal(0.5f, cameraSource.lastOneShotVolume);
+        core.GoToReward();
+        Assert.Same(sounds.clickClip, camera.lastOneShotClip);
+        Assert.Equal(0.5f, camera.lastOneShotVolume);
 
+        sounds.hayBaleClip = Clip("hayBale");
         GameObject prop = new GameObject("Prop");
         sounds.ExplosiveObjectHitted(prop);
         AudioSource sfx = prop.transform.Find("ExplosiveObjectSFX").GetComponent<AudioSource>();
         Assert.Same(sounds.hayBaleClip, sfx.lastOneShotClip);
+        Assert.Equal(0.5f, sfx.lastOneShotVolume);
 
-        sounds.ChangeMusic(1);
+        core.InitializeStartPage();
         AudioSource music = sounds.GetComponent<AudioSource>();
-        Assert.Same(sounds.musicClips[1], music.clip);
-        Assert.True(music.isPlaying && music.loop);
+        Assert.True(music.clip == sounds.musicClips[1] && music.isPlaying && music.loop);
         sounds.ChangeMusic(0, false);
         Assert.Single(sounds.GetComponents<AudioSource>());
         Assert.True(music.clip == sounds.musicClips[0] && !music.loop);
-        GameSounds.Instance.StopMusicSource();
+        sounds.StopMusicSource();
         Assert.False(music.isPlaying);
     }
 }

@@ -32,11 +32,10 @@ internal static class TestScene
     // As a scene load does: the component gets its inspector values before its Awake.
     public static T Add<T>(GameObject go, Action<T> values) where T : Component, new()
     {
-        T component = new T();
+        go.SetActive(false);
+        T component = go.AddComponent<T>();
         values(component);
-        component._gameObject = go;
-        go._components.Add(component);
-        GameObject.Invoke(component, "Awake", null);
+        go.SetActive(true);
         return component;
     }
 
