@@ -52,7 +52,7 @@ public class GameCoreTests : IDisposable
         string server = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
         Directory.CreateDirectory(server);
         foreach (string file in new[] { "proposals.xml", "episodes.xml", "characters.xml" })
-            File.WriteAllText(Path.Combine(server, file), TestScene.Asset(file).text.Replace("Alice", "Zoe"));
+            File.WriteAllText(Path.Combine(server, file), MainScene.Asset(file).text.Replace("Alice", "Zoe"));
 
         GameCore core = TestScene.Build(serverUrl: "file://" + server);
 
@@ -209,7 +209,7 @@ public class GameCoreTests : IDisposable
         GameObject car = new GameObject("Car");
         GameObject spot = new GameObject("Spot");
         spot.transform.position = new Vector3(3, 0, 0);
-        GameObjectPositionSwapper swapper = TestScene.Add<GameObjectPositionSwapper>(new GameObject("Swapper"), s =>
+        GameObjectPositionSwapper swapper = MainScene.Add<GameObjectPositionSwapper>(new GameObject("Swapper"), s =>
             s.positionSwapperData = new[] { new GameObjectPositionSwapper.GameObjectPositionSwapperData { go = car, goPosList = new[] { spot.transform } } });
 
         core.InitializeGarage();
@@ -235,7 +235,7 @@ public class GameCoreTests : IDisposable
         go.AddComponent<VehicleControllerUtils>();
         VehicleSetupController vsc = go.AddComponent<VehicleSetupController>();
         if (addons != null)
-            vsc._addons = TestScene.Add<SBS.Racing.VehicleAddons>(go, a => a.addonsConfiguration = addons);
+            vsc._addons = MainScene.Add<SBS.Racing.VehicleAddons>(go, a => a.addonsConfiguration = addons);
         return vsc;
     }
 
@@ -249,7 +249,7 @@ public class GameCoreTests : IDisposable
         Application.LoadLevel("Level_Race");
         VehicleSetupController player = Vehicle("Player", "LIVERY_RED");
         VehicleSetupController ai = Vehicle("Opponent", null);
-        TestScene.Add<UserProfileVehicleInstantiator>(new GameObject("Vehicles"), v => { v.playerVehicle = player.gameObject; v.aiEventVehicle = ai.gameObject; });
+        MainScene.Add<UserProfileVehicleInstantiator>(new GameObject("Vehicles"), v => { v.playerVehicle = player.gameObject; v.aiEventVehicle = ai.gameObject; });
         Camera camera = new GameObject("RaceCamera").AddComponent<Camera>();
         camera.enabled = false;
 
@@ -260,15 +260,15 @@ public class GameCoreTests : IDisposable
         Assert.Equal(0.5f, player._durability);
         Assert.True(player._reloadConfigs);
         VehicleControllerUtils vcu = player.GetComponent<VehicleControllerUtils>();
-        Assert.Equal(TestScene.Asset("configs/master/TN_CAR.xml").text, vcu.masterConfigXml);
-        Assert.Equal(TestScene.Asset("configs/TN_CAR.xml").text, vcu.clientConfigXml);
+        Assert.Equal(MainScene.Asset("configs/master/TN_CAR.xml").text, vcu.masterConfigXml);
+        Assert.Equal(MainScene.Asset("configs/TN_CAR.xml").text, vcu.clientConfigXml);
         Assert.Equal("LIVERY_RED", vcu.addonsConfig);
         Assert.True(vcu.configAssigned);
 
         Assert.Equal("TN_KITE", ai._ID);
         Assert.Equal(1f, ai._durability);
         vcu = ai.GetComponent<VehicleControllerUtils>();
-        Assert.Equal(TestScene.Asset("configs/TN_KITE_gfx.xml").text, vcu.masterConfigXml);
+        Assert.Equal(MainScene.Asset("configs/TN_KITE_gfx.xml").text, vcu.masterConfigXml);
         Assert.Null(vcu.addonsConfig);
         Assert.True(camera.enabled);
     }

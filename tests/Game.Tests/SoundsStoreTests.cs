@@ -148,7 +148,7 @@ public class SoundsStoreTests : IDisposable
 
     private static HotRodOffgameSoundsManager MenuSounds(out AudioSource[] sources)
     {
-        HotRodOffgameSoundsManager m = TestScene.Add<HotRodOffgameSoundsManager>(new GameObject("MenuSounds"), c =>
+        HotRodOffgameSoundsManager m = MainScene.Add<HotRodOffgameSoundsManager>(new GameObject("MenuSounds"), c =>
         {
             foreach (FieldInfo f in typeof(HotRodOffgameSoundsManager).GetFields())
                 if (f.FieldType == typeof(AudioClip))
