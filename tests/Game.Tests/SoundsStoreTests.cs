@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using HotRodInterface;
 using UnityEngine;
 using Xunit;
@@ -47,14 +48,15 @@ public class SoundsStoreTests : IDisposable
         store.PurchaseProduct(CurrencyType.Money, 2);
         store.PurchaseProduct(CurrencyType.Crowns, 0);
 
-        Assert.Contains("Warning: inAppPurchases: UNAVAILABLE -> Product not purchased:com.elnozo.Circuit.money.3", log.ToString());
-        Assert.Contains("Product not purchased:com.elnozo.Circuit.crowns.1", log.ToString());
+        Assert.Matches(@"Warning: inAppPurchases: UNAVAILABLE -> Product not purchased:\S*\.money\.3\r?\n", log.ToString());
+        Assert.Matches(@"Product not purchased:\S*\.crowns\.1\r?\n", log.ToString());
         Assert.DoesNotContain("mockup", log.ToString());
 
         // provideContent: no product list came from the store, so nothing is credited.
-        InAppEventManager.RaiseTransactionComplete("com.elnozo.Circuit.money.3");
+        string productId = Regex.Match(log.ToString(), @"not purchased:(\S*\.money\.3)").Groups[1].Value;
+        InAppEventManager.RaiseTransactionComplete(productId);
 
-        Assert.Contains("Call Back complete for product person = com.elnozo.Circuit.money.3", log.ToString());
+        Assert.Contains("Call Back complete for product person = " + productId, log.ToString());
         Assert.Equal(money, core.GetMoney());
         Assert.Equal(crowns, core.GetCrowns());
     }

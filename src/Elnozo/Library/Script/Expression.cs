@@ -37,7 +37,45 @@ namespace Elnozo.Library.Script
             return value;
         }
 
-        internal class ExpressionParser : IExpressionParser
+        /// <summary>
+        /// Gives the expression its operands, each parsed again through ScriptParser; null when an
+        /// operand does not parse.
+        /// </summary>
+        protected static Expression WithOperands(Expression expression, params string[] operands)
+        {
+            List<Expression> parsed = new List<Expression>();
+            foreach (string operand in operands)
+            {
+                Expression sub = ScriptParser.Parse(operand.Trim());
+                if (sub == null)
+                {
+                    return null;
+                }
+                parsed.Add(sub);
+            }
+            expression._subExpressions = parsed;
+            return expression;
+        }
+
+        /// <summary>
+        /// Compares the two operands of a comparison: the sign of left - right when both are
+        /// numbers, else 0 when the values are equal and null when they are not, so that of the
+        /// lifted tests on the result only != holds for unequal values.
+        /// </summary>
+        protected int? CompareOperands(ScriptContext context)
+        {
+            object left = _subExpressions[0].Evaluate(context);
+            object right = _subExpressions[1].Evaluate(context);
+            if (ScriptGrammar.IsNumber(left) && ScriptGrammar.IsNumber(right))
+            {
+                double l = System.Convert.ToDouble(left, System.Globalization.CultureInfo.InvariantCulture);
+                double r = System.Convert.ToDouble(right, System.Globalization.CultureInfo.InvariantCulture);
+                return l.CompareTo(r);
+            }
+            return object.Equals(left, right) ? 0 : (int?)null;
+        }
+
+        internal class ExpressionParser : IExpressionParser, IGrammarParser
         {
             public const string REGEX = "^([A-Za-z]+\\(@[A-Za-z0-9_]+\\))([ ]?(\\|\\||&&)[ ]?([A-Za-z]+\\(@[A-Za-z0-9_]+\\)))*[;]?$";
 
@@ -46,42 +84,20 @@ namespace Elnozo.Library.Script
                 get { return ExpressionPriority.Block; }
             }
 
-            public Expression Parse(string code)
+            public Match MatchGrammar(string code)
             {
-                Match match = ScriptGrammar.Match(code, null, REGEX);
-                if (match == null)
-                {
-                    return null;
-                }
+                return ScriptGrammar.Match(code, null, REGEX);
+            }
+
+            public Expression Build(Match match)
+            {
                 // The chain ends in ";": what stands before it is parsed again.
                 string statement = match.Value.TrimEnd(';');
                 if (statement.Length == match.Value.Length)
                 {
                     return null;
                 }
-                List<Expression> operands = ScriptGrammar.ParseAll(new string[] { statement });
-                if (operands == null)
-                {
-                    return null;
-                }
-                Expression expression = new Expression();
-                expression._subExpressions = operands;
-                return expression;
-            }
-
-            public bool CheckGrammar(string code)
-            {
-                return ScriptGrammar.Check(code, null, REGEX);
-            }
-
-            public Expression Parse(string[] words)
-            {
-                return Parse(string.Join(" ", words));
-            }
-
-            public bool CheckGrammar(string[] words)
-            {
-                return CheckGrammar(string.Join(" ", words));
+                return WithOperands(new Expression(), statement);
             }
         }
     }

@@ -1,12 +1,10 @@
-using System.Collections.Generic;
 using System.Text.RegularExpressions;
 
 namespace Elnozo.Library.Script
 {
     /// <summary>
     /// Shared grammar work of the nested expression parsers: a line holds a grammar when REGEX2
-    /// matches it or when REGEX matches the whole trimmed line; operands are parsed again through
-    /// ScriptParser.
+    /// matches it or when REGEX matches the whole trimmed line.
     /// </summary>
     internal static class ScriptGrammar
     {
@@ -31,45 +29,6 @@ namespace Elnozo.Library.Script
             return match.Success ? match : null;
         }
 
-        public static bool Check(string code, string regex2, string regex)
-        {
-            return Match(code, regex2, regex) != null;
-        }
-
-        /// <summary>
-        /// Parses the given groups of the match through ScriptParser; null when the grammar does
-        /// not hold or an operand does not parse.
-        /// </summary>
-        public static List<Expression> ParseOperands(string code, string regex2, string regex, params int[] groups)
-        {
-            Match match = Match(code, regex2, regex);
-            if (match == null)
-            {
-                return null;
-            }
-            List<string> operands = new List<string>();
-            foreach (int group in groups)
-            {
-                operands.Add(match.Groups[group].Value);
-            }
-            return ParseAll(operands);
-        }
-
-        public static List<Expression> ParseAll(IEnumerable<string> operands)
-        {
-            List<Expression> expressions = new List<Expression>();
-            foreach (string operand in operands)
-            {
-                Expression expression = ScriptParser.Parse(operand.Trim());
-                if (expression == null)
-                {
-                    return null;
-                }
-                expressions.Add(expression);
-            }
-            return expressions;
-        }
-
         /// <summary>
         /// Boolean value of an evaluated operand (null is false).
         /// </summary>
@@ -88,20 +47,44 @@ namespace Elnozo.Library.Script
                 || value is double || value is decimal || value is uint || value is ulong || value is ushort
                 || value is sbyte;
         }
+    }
+
+    /// <summary>
+    /// The one body of the nested expression parsers: a parser states its priority, the match
+    /// that makes its grammar hold and the expression it builds from that match; CheckGrammar and
+    /// Parse follow from these, and the string[] overloads join their words with spaces.
+    /// </summary>
+    internal interface IGrammarParser : IExpressionParser
+    {
+        /// <summary>
+        /// The match that makes the grammar hold, or null when it does not hold.
+        /// </summary>
+        Match MatchGrammar(string code);
 
         /// <summary>
-        /// Compares two evaluated operands: as numbers when both are numbers (sign of left - right),
-        /// else null, and the caller decides on equality of the values.
+        /// The expression of a match of the grammar, or null when it does not parse.
         /// </summary>
-        public static int? CompareNumbers(object left, object right)
+        Expression Build(Match match);
+
+        Expression IExpressionParser.Parse(string code)
         {
-            if (IsNumber(left) && IsNumber(right))
-            {
-                double l = System.Convert.ToDouble(left, System.Globalization.CultureInfo.InvariantCulture);
-                double r = System.Convert.ToDouble(right, System.Globalization.CultureInfo.InvariantCulture);
-                return l.CompareTo(r);
-            }
-            return null;
+            Match match = MatchGrammar(code);
+            return match == null ? null : Build(match);
+        }
+
+        bool IExpressionParser.CheckGrammar(string code)
+        {
+            return MatchGrammar(code) != null;
+        }
+
+        Expression IExpressionParser.Parse(string[] words)
+        {
+            return Parse(string.Join(" ", words));
+        }
+
+        bool IExpressionParser.CheckGrammar(string[] words)
+        {
+            return CheckGrammar(string.Join(" ", words));
         }
     }
 }

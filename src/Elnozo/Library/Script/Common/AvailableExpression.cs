@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using pumpkin.global.help;
 
@@ -33,7 +32,7 @@ namespace Elnozo.Library.Script.Common
 
         #region IExpressionParser 实现
 
-        internal class AvailableExpressionParser : IExpressionParser
+        internal class AvailableExpressionParser : IExpressionParser, IGrammarParser
         {
             public const string REGEX = "^[a-zA-Z]\\w*$";
 
@@ -42,29 +41,14 @@ namespace Elnozo.Library.Script.Common
                 get { return ExpressionPriority.AtomLow; }
             }
 
-            public Expression Parse(string code)
+            public Match MatchGrammar(string code)
             {
-                Match match = ScriptGrammar.Match(code, null, REGEX);
-                if (match == null)
-                {
-                    return null;
-                }
+                return ScriptGrammar.Match(code, null, REGEX);
+            }
+
+            public Expression Build(Match match)
+            {
                 return new AvailableExpression(match.Value);
-            }
-
-            public bool CheckGrammar(string code)
-            {
-                return ScriptGrammar.Check(code, null, REGEX);
-            }
-
-            public Expression Parse(string[] words)
-            {
-                return Parse(string.Join(" ", words));
-            }
-
-            public bool CheckGrammar(string[] words)
-            {
-                return CheckGrammar(string.Join(" ", words));
             }
         }
 

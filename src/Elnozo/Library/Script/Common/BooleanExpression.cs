@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using pumpkin.global.help;
 
@@ -21,7 +20,7 @@ namespace Elnozo.Library.Script.Common
         /// <summary>
         /// 解析器
         /// </summary>
-        internal class BooleanExpressionParser : IExpressionParser
+        internal class BooleanExpressionParser : IExpressionParser, IGrammarParser
         {
             /// <summary>
             /// Only these four spellings pass; "TRUE" or " true" with surrounding spaces fail
@@ -34,29 +33,14 @@ namespace Elnozo.Library.Script.Common
                 get { return ExpressionPriority.AtomHigh; }
             }
 
-            public Expression Parse(string code)
+            public Match MatchGrammar(string code)
             {
-                Match match = ScriptGrammar.Match(code, null, REGEX);
-                if (match == null)
-                {
-                    return null;
-                }
+                return ScriptGrammar.Match(code, null, REGEX);
+            }
+
+            public Expression Build(Match match)
+            {
                 return new BooleanExpression(bool.Parse(match.Value));
-            }
-
-            public bool CheckGrammar(string code)
-            {
-                return ScriptGrammar.Check(code, null, REGEX);
-            }
-
-            public Expression Parse(string[] words)
-            {
-                return Parse(string.Join(" ", words));
-            }
-
-            public bool CheckGrammar(string[] words)
-            {
-                return CheckGrammar(string.Join(" ", words));
             }
         }
     }

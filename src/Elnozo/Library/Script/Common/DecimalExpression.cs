@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using pumpkin.global.help;
 
@@ -18,7 +17,7 @@ namespace Elnozo.Library.Script.Common
             _value = value;
         }
 
-        internal class DecimalExpressionParser : IExpressionParser
+        internal class DecimalExpressionParser : IExpressionParser, IGrammarParser
         {
             /// <summary>
             /// Needs at least one digit on each side of the separator, so "1.5" and "-0.25" match
@@ -31,13 +30,13 @@ namespace Elnozo.Library.Script.Common
                 get { return ExpressionPriority.AtomLow; }
             }
 
-            public Expression Parse(string code)
+            public Match MatchGrammar(string code)
             {
-                Match match = ScriptGrammar.Match(code, null, REGEX);
-                if (match == null)
-                {
-                    return null;
-                }
+                return ScriptGrammar.Match(code, null, REGEX);
+            }
+
+            public Expression Build(Match match)
+            {
                 // The "." of the pattern stands for any character, so text such as "1x5" holds the grammar
                 // without being a number.
                 double value;
@@ -46,21 +45,6 @@ namespace Elnozo.Library.Script.Common
                     return null;
                 }
                 return new DecimalExpression(value);
-            }
-
-            public bool CheckGrammar(string code)
-            {
-                return ScriptGrammar.Check(code, null, REGEX);
-            }
-
-            public Expression Parse(string[] words)
-            {
-                return Parse(string.Join(" ", words));
-            }
-
-            public bool CheckGrammar(string[] words)
-            {
-                return CheckGrammar(string.Join(" ", words));
             }
         }
     }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using pumpkin.global.help;
 
@@ -44,7 +43,7 @@ namespace Elnozo.Library.Script.Common
 
         #region IExpressionParser 实现
 
-        internal class ExternalAvailableExpressionParser : IExpressionParser
+        internal class ExternalAvailableExpressionParser : IExpressionParser, IGrammarParser
         {
             public const string REGEX = "^\\@([a-zA-Z]\\w*)$";
 
@@ -53,29 +52,14 @@ namespace Elnozo.Library.Script.Common
                 get { return ExpressionPriority.AtomHigh; }
             }
 
-            public Expression Parse(string code)
+            public Match MatchGrammar(string code)
             {
-                Match match = ScriptGrammar.Match(code, null, REGEX);
-                if (match == null)
-                {
-                    return null;
-                }
+                return ScriptGrammar.Match(code, null, REGEX);
+            }
+
+            public Expression Build(Match match)
+            {
                 return new ExternalAvailableExpression(match.Groups[1].Value);
-            }
-
-            public bool CheckGrammar(string code)
-            {
-                return ScriptGrammar.Check(code, null, REGEX);
-            }
-
-            public Expression Parse(string[] words)
-            {
-                return Parse(string.Join(" ", words));
-            }
-
-            public bool CheckGrammar(string[] words)
-            {
-                return CheckGrammar(string.Join(" ", words));
             }
         }
 

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Elnozo.Library.Script.Functions;
 using pumpkin.global.help;
@@ -45,7 +44,7 @@ namespace Elnozo.Library.Script.Common
 
         #region IExpressionParser 实现    
 
-        internal class FunctionExpressionParser : IExpressionParser
+        internal class FunctionExpressionParser : IExpressionParser, IGrammarParser
         {
             public const string REGEX = "^([A-Za-z]+)\\(([@ ,\"A-Za-z0-9._]+)\\)$";
 
@@ -54,40 +53,17 @@ namespace Elnozo.Library.Script.Common
                 get { return ExpressionPriority.OperatorHigh; }
             }
 
-            public Expression Parse(string code)
+            public Match MatchGrammar(string code)
             {
-                Match match = ScriptGrammar.Match(code, null, REGEX);
-                if (match == null)
-                {
-                    return null;
-                }
+                return ScriptGrammar.Match(code, null, REGEX);
+            }
+
+            public Expression Build(Match match)
+            {
                 // Arguments are split at commas; "Fn( )" is a call without arguments.
                 string arguments = match.Groups[2].Value;
-                List<Expression> operands = arguments.Trim().Length == 0
-                    ? new List<Expression>()
-                    : ScriptGrammar.ParseAll(arguments.Split(','));
-                if (operands == null)
-                {
-                    return null;
-                }
-                FunctionExpression expression = new FunctionExpression(match.Groups[1].Value);
-                expression._subExpressions = operands;
-                return expression;
-            }
-
-            public bool CheckGrammar(string code)
-            {
-                return ScriptGrammar.Check(code, null, REGEX);
-            }
-
-            public Expression Parse(string[] words)
-            {
-                return Parse(string.Join(" ", words));
-            }
-
-            public bool CheckGrammar(string[] words)
-            {
-                return CheckGrammar(string.Join(" ", words));
+                return WithOperands(new FunctionExpression(match.Groups[1].Value),
+                    arguments.Trim().Length == 0 ? new string[0] : arguments.Split(','));
             }
         }
 

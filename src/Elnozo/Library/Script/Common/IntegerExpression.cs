@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using pumpkin.global.help;
 
@@ -21,7 +20,7 @@ namespace Elnozo.Library.Script.Common
         /// <summary>
         /// 解析器
         /// </summary>
-        internal class IntegerExpressionParser : IExpressionParser
+        internal class IntegerExpressionParser : IExpressionParser, IGrammarParser
         {
             /// <summary>
             /// Optional sign, then digits only: "+7" and "-42" match, "4.2" does not. The pattern
@@ -34,29 +33,14 @@ namespace Elnozo.Library.Script.Common
                 get { return ExpressionPriority.AtomHigh; }
             }
 
-            public Expression Parse(string code)
+            public Match MatchGrammar(string code)
             {
-                Match match = ScriptGrammar.Match(code, null, REGEX);
-                if (match == null)
-                {
-                    return null;
-                }
+                return ScriptGrammar.Match(code, null, REGEX);
+            }
+
+            public Expression Build(Match match)
+            {
                 return new IntegerExpression(int.Parse(match.Value, System.Globalization.CultureInfo.InvariantCulture));
-            }
-
-            public bool CheckGrammar(string code)
-            {
-                return ScriptGrammar.Check(code, null, REGEX);
-            }
-
-            public Expression Parse(string[] words)
-            {
-                return Parse(string.Join(" ", words));
-            }
-
-            public bool CheckGrammar(string[] words)
-            {
-                return CheckGrammar(string.Join(" ", words));
             }
         }
     }

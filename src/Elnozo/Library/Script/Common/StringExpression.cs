@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using pumpkin.global.help;
 
@@ -22,7 +21,7 @@ namespace Elnozo.Library.Script.Common
         /// <summary>
         /// 字符串类解析器
         /// </summary>
-        internal class StringExpressionParser : IExpressionParser
+        internal class StringExpressionParser : IExpressionParser, IGrammarParser
         {
             // 正则
             public const string REGEX = "^\"(.*)\"$";
@@ -32,29 +31,14 @@ namespace Elnozo.Library.Script.Common
                 get { return ExpressionPriority.AtomHigh; }
             }
 
-            public Expression Parse(string code)
+            public Match MatchGrammar(string code)
             {
-                Match match = ScriptGrammar.Match(code, null, REGEX);
-                if (match == null)
-                {
-                    return null;
-                }
+                return ScriptGrammar.Match(code, null, REGEX);
+            }
+
+            public Expression Build(Match match)
+            {
                 return new StringExpression(match.Groups[1].Value);
-            }
-
-            public bool CheckGrammar(string code)
-            {
-                return ScriptGrammar.Check(code, null, REGEX);
-            }
-
-            public Expression Parse(string[] words)
-            {
-                return Parse(string.Join(" ", words));
-            }
-
-            public bool CheckGrammar(string[] words)
-            {
-                return CheckGrammar(string.Join(" ", words));
             }
         }
     }

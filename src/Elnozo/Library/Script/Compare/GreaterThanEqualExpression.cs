@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using pumpkin.global.help;
 
@@ -13,24 +12,12 @@ namespace Elnozo.Library.Script.Compare
         {
         }
 
-        /// <summary>
-        /// Compares numbers when both sides are numbers, else decides on equality of the values.
-        /// </summary>
         public override object Evaluate(ScriptContext context)
         {
-            object left = _subExpressions[0].Evaluate(context);
-            object right = _subExpressions[1].Evaluate(context);
-            int? compared = ScriptGrammar.CompareNumbers(left, right);
-            if (compared.HasValue)
-            {
-                int c = compared.Value;
-                return c >= 0;
-            }
-            bool equal = object.Equals(left, right);
-            return equal;
+            return CompareOperands(context) >= 0;
         }
 
-        internal class GreaterThanEqualExpressionParser : IExpressionParser
+        internal class GreaterThanEqualExpressionParser : IExpressionParser, IGrammarParser
         {
             public const string REGEX2 = "^([A-Za-z]+\\(@[A-Za-z0-9_]+\\))[ ]*(>=)[ ]*([A-Za-z]+\\(@[A-Za-z0-9_]+\\))$";
             /// <summary>
@@ -44,31 +31,14 @@ namespace Elnozo.Library.Script.Compare
                 get { return ExpressionPriority.OperatorLow; }
             }
 
-            public Expression Parse(string code)
+            public Match MatchGrammar(string code)
             {
-                List<Expression> operands = ScriptGrammar.ParseOperands(code, REGEX2, REGEX, 1, 3);
-                if (operands == null)
-                {
-                    return null;
-                }
-                GreaterThanEqualExpression expression = new GreaterThanEqualExpression();
-                expression._subExpressions = operands;
-                return expression;
+                return ScriptGrammar.Match(code, REGEX2, REGEX);
             }
 
-            public bool CheckGrammar(string code)
+            public Expression Build(Match match)
             {
-                return ScriptGrammar.Check(code, REGEX2, REGEX);
-            }
-
-            public Expression Parse(string[] words)
-            {
-                return Parse(string.Join(" ", words));
-            }
-
-            public bool CheckGrammar(string[] words)
-            {
-                return CheckGrammar(string.Join(" ", words));
+                return WithOperands(new GreaterThanEqualExpression(), match.Groups[1].Value, match.Groups[3].Value);
             }
         }
     }

@@ -30,15 +30,23 @@ namespace Elnozo.Library.Script.Functions
 
         public object Execute(params object[] paras)
         {
-            string id = Convert.ToString(paras[0], CultureInfo.InvariantCulture);
+            return Find(paras[0]) != null;
+        }
+
+        /// <summary>
+        /// The profile's car of the id, or null when the profile has none.
+        /// </summary>
+        internal static Classes.VehicleInfo Find(object id)
+        {
+            string carId = Convert.ToString(id, CultureInfo.InvariantCulture);
             foreach (Classes.VehicleInfo car in UserProfile.Instance.cars)
             {
-                if (car.ID == id)
+                if (car.ID == carId)
                 {
-                    return true;
+                    return car;
                 }
             }
-            return false;
+            return null;
         }
     }
 }

@@ -1,5 +1,3 @@
-using System;
-using System.Globalization;
 using Classes.Managers;
 
 namespace Elnozo.Library.Script.Functions
@@ -30,21 +28,7 @@ namespace Elnozo.Library.Script.Functions
 
         public object Execute(params object[] paras)
         {
-            string id = Convert.ToString(paras[0], CultureInfo.InvariantCulture);
-            Classes.VehicleInfo car = UserProfile.Instance.playerCar;
-            if (car == null)
-            {
-                return false;
-            }
-            Classes.VehicleInfo.BaseModelAddons addons = car.addons[car.selectedBaseModel];
-            foreach (Classes.VehicleInfo.Part part in addons.decals)
-            {
-                if (part.id == id && part.equipped == "yes")
-                {
-                    return true;
-                }
-            }
-            return false;
+            return HasAddon.Has(paras[0], true, addons => addons.decals);
         }
     }
 }

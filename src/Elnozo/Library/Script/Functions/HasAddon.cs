@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using Classes.Managers;
 
 namespace Elnozo.Library.Script.Functions
@@ -30,31 +32,30 @@ namespace Elnozo.Library.Script.Functions
 
         public object Execute(params object[] paras)
         {
-            string id = Convert.ToString(paras[0], CultureInfo.InvariantCulture);
+            return Has(paras[0], false, addons => addons.liveries.Concat(addons.decals).Concat(addons.consumables));
+        }
+
+        /// <summary>
+        /// Whether the player's car has a part of the id among those that parts picks from a base
+        /// model's addons: equipped on the selected base model when equipped is asked, else on any
+        /// base model; false without a car.
+        /// </summary>
+        internal static bool Has(object id, bool equipped, Func<Classes.VehicleInfo.BaseModelAddons, IEnumerable<Classes.VehicleInfo.Part>> parts)
+        {
+            string partId = Convert.ToString(id, CultureInfo.InvariantCulture);
             Classes.VehicleInfo car = UserProfile.Instance.playerCar;
             if (car == null)
             {
                 return false;
             }
-            foreach (Classes.VehicleInfo.BaseModelAddons addons in car.addons)
+            IEnumerable<Classes.VehicleInfo.BaseModelAddons> models = equipped
+                ? new[] { car.addons[car.selectedBaseModel] }
+                : car.addons;
+            foreach (Classes.VehicleInfo.BaseModelAddons addons in models)
             {
-                foreach (Classes.VehicleInfo.Part part in addons.liveries)
+                foreach (Classes.VehicleInfo.Part part in parts(addons))
                 {
-                    if (part.id == id)
-                    {
-                        return true;
-                    }
-                }
-                foreach (Classes.VehicleInfo.Part part in addons.decals)
-                {
-                    if (part.id == id)
-                    {
-                        return true;
-                    }
-                }
-                foreach (Classes.VehicleInfo.Part part in addons.consumables)
-                {
-                    if (part.id == id)
+                    if (part.id == partId && (!equipped || part.equipped == "yes"))
                     {
                         return true;
                     }

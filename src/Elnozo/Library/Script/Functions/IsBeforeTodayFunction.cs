@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using Classes.Managers;
 
 namespace Elnozo.Library.Script.Functions
@@ -30,10 +29,7 @@ namespace Elnozo.Library.Script.Functions
 
         public object Execute(params object[] paras)
         {
-            DateTime date = paras[0] is DateTime
-                ? (DateTime)paras[0]
-                : DateTime.Parse(Convert.ToString(paras[0], CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
-            return date.Date < DateTime.Today;
+            return IsTodayFunction.ToDate(paras[0]).Date < DateTime.Today;
         }
     }
 }

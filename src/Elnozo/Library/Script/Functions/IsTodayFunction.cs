@@ -30,10 +30,17 @@ namespace Elnozo.Library.Script.Functions
 
         public object Execute(params object[] paras)
         {
-            DateTime date = paras[0] is DateTime
-                ? (DateTime)paras[0]
-                : DateTime.Parse(Convert.ToString(paras[0], CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
-            return date.Date == DateTime.Today;
+            return ToDate(paras[0]).Date == DateTime.Today;
+        }
+
+        /// <summary>
+        /// The argument as a date: a DateTime as it is, anything else parsed from its text.
+        /// </summary>
+        internal static DateTime ToDate(object value)
+        {
+            return value is DateTime
+                ? (DateTime)value
+                : DateTime.Parse(Convert.ToString(value, CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
         }
     }
 }

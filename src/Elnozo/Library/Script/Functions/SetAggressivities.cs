@@ -1,5 +1,3 @@
-using System;
-using System.Globalization;
 using Classes;
 using Classes.Managers;
 
@@ -34,14 +32,7 @@ namespace Elnozo.Library.Script.Functions
 
         public object Execute(params object[] paras)
         {
-            Character character = Character.Get((string)paras[0]);
-            if (character == null)
-            {
-                return false;
-            }
-            character.aggressivityMin = Convert.ToSingle(paras[1], CultureInfo.InvariantCulture);
-            character.aggressivityMax = Convert.ToSingle(paras[2], CultureInfo.InvariantCulture);
-            return true;
+            return SetSkill.SetFields(paras, nameof(Character.aggressivityMin), nameof(Character.aggressivityMax));
         }
     }
 }

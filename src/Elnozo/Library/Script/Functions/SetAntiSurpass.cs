@@ -1,5 +1,3 @@
-using System;
-using System.Globalization;
 using Elnozo.Library.Script.Common;
 using Elnozo.Library.Script.Functions;
 
@@ -33,13 +31,7 @@ namespace Elnozo.Library.Script.Functions
 
         public object Execute(params object[] paras)
         {
-            Character character = Character.Get((string)paras[0]);
-            if (character == null)
-            {
-                return false;
-            }
-            character.asurpass = Convert.ToSingle(paras[1], CultureInfo.InvariantCulture);
-            return true;
+            return SetSkill.SetFields(paras, nameof(Character.asurpass));
         }
     }
 }

@@ -1,5 +1,3 @@
-using System;
-using System.Globalization;
 using Classes.Managers;
 
 namespace Elnozo.Library.Script.Functions
@@ -30,16 +28,13 @@ namespace Elnozo.Library.Script.Functions
 
         public object Execute(params object[] paras)
         {
-            string id = Convert.ToString(paras[0], CultureInfo.InvariantCulture);
-            foreach (Classes.VehicleInfo car in UserProfile.Instance.cars)
+            Classes.VehicleInfo car = BoughtCar.Find(paras[0]);
+            if (car == null)
             {
-                if (car.ID == id)
-                {
-                    UserProfile.Instance.playerCar = car;
-                    return true;
-                }
+                return false;
             }
-            return false;
+            UserProfile.Instance.playerCar = car;
+            return true;
         }
     }
 }

@@ -49,12 +49,24 @@ namespace Elnozo.Library.Script.Functions
         /// </summary>
         internal static bool Set(string player, string skill, string suffix, object value)
         {
-            Character character = Character.Get(player);
-            if (character == null || Array.IndexOf(SKILLS, skill) < 0)
+            return Array.IndexOf(SKILLS, skill) >= 0 && SetFields(new object[] { player, value }, skill + suffix);
+        }
+
+        /// <summary>
+        /// Writes the arguments after the player name (paras[0]), as numbers, to the given fields
+        /// of that character in turn; false when the character is unknown.
+        /// </summary>
+        internal static bool SetFields(object[] paras, params string[] fields)
+        {
+            Character character = Character.Get((string)paras[0]);
+            if (character == null)
             {
                 return false;
             }
-            typeof(Character).GetField(skill + suffix).SetValue(character, Convert.ToSingle(value, CultureInfo.InvariantCulture));
+            for (int i = 0; i < fields.Length; i++)
+            {
+                typeof(Character).GetField(fields[i]).SetValue(character, Convert.ToSingle(paras[i + 1], CultureInfo.InvariantCulture));
+            }
             return true;
         }
     }
@@ -128,16 +140,7 @@ namespace Elnozo.Library.Script.Functions
 
         public object Execute(params object[] paras)
         {
-            Character character = Character.Get((string)paras[0]);
-            if (character == null)
-            {
-                return false;
-            }
-            for (int i = 0; i < SetSkill.SKILLS.Length; i++)
-            {
-                SetSkill.Set(character.name, SetSkill.SKILLS[i], "", paras[i + 1]);
-            }
-            return true;
+            return SetSkill.SetFields(paras, SetSkill.SKILLS);
         }
     }
 
@@ -169,13 +172,7 @@ namespace Elnozo.Library.Script.Functions
 
         public object Execute(params object[] paras)
         {
-            Character character = Character.Get((string)paras[0]);
-            if (character == null)
-            {
-                return false;
-            }
-            character.strength = Convert.ToSingle(paras[1], CultureInfo.InvariantCulture);
-            return true;
+            return SetSkill.SetFields(paras, nameof(Character.strength));
         }
     }
 
@@ -210,16 +207,7 @@ namespace Elnozo.Library.Script.Functions
 
         public object Execute(params object[] paras)
         {
-            Character character = Character.Get((string)paras[0]);
-            if (character == null)
-            {
-                return false;
-            }
-            character.engine = Convert.ToSingle(paras[1], CultureInfo.InvariantCulture);
-            character.def = Convert.ToSingle(paras[2], CultureInfo.InvariantCulture);
-            character.speedMax = Convert.ToSingle(paras[3], CultureInfo.InvariantCulture);
-            character.acc = Convert.ToSingle(paras[4], CultureInfo.InvariantCulture);
-            return true;
+            return SetSkill.SetFields(paras, nameof(Character.engine), nameof(Character.def), nameof(Character.speedMax), nameof(Character.acc));
         }
     }
 }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using pumpkin.global.help;
 
@@ -22,7 +21,7 @@ namespace Elnozo.Library.Script.Logic
         /// <summary>
         /// &&表达式
         /// </summary>
-        internal class AndExpressionParser : IExpressionParser
+        internal class AndExpressionParser : IExpressionParser, IGrammarParser
         {
             public const string REGEX2 = "^([A-Za-z]+\\(@[A-Za-z0-9_]+\\))[ ]*(&&)[ ]*([A-Za-z]+\\(@[A-Za-z0-9_]+\\))$";
             /// <summary>
@@ -36,31 +35,14 @@ namespace Elnozo.Library.Script.Logic
                 get { return ExpressionPriority.OperatorIntermediate; }
             }
 
-            public Expression Parse(string code)
+            public Match MatchGrammar(string code)
             {
-                List<Expression> operands = ScriptGrammar.ParseOperands(code, REGEX2, REGEX, 1, 3);
-                if (operands == null)
-                {
-                    return null;
-                }
-                AndExpression expression = new AndExpression();
-                expression._subExpressions = operands;
-                return expression;
+                return ScriptGrammar.Match(code, REGEX2, REGEX);
             }
 
-            public bool CheckGrammar(string code)
+            public Expression Build(Match match)
             {
-                return ScriptGrammar.Check(code, REGEX2, REGEX);
-            }
-
-            public Expression Parse(string[] words)
-            {
-                return Parse(string.Join(" ", words));
-            }
-
-            public bool CheckGrammar(string[] words)
-            {
-                return CheckGrammar(string.Join(" ", words));
+                return WithOperands(new AndExpression(), match.Groups[1].Value, match.Groups[3].Value);
             }
         }
     }

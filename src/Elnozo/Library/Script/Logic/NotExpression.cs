@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using pumpkin.global.help;
 
@@ -21,7 +20,7 @@ namespace Elnozo.Library.Script.Logic
         /// <summary>
         /// !表达式
         /// </summary>
-        internal class NegateExpressionParser : IExpressionParser
+        internal class NegateExpressionParser : IExpressionParser, IGrammarParser
         {
             public const string REGEX = "^!([@]?[a-zA-Z][a-zA-Z0-9_]*|[A-Za-z]+\\([@ ,.\"A-Za-z0-9_]+\\))$";
 
@@ -30,31 +29,14 @@ namespace Elnozo.Library.Script.Logic
                 get { return ExpressionPriority.OperatorHigh; }
             }
 
-            public Expression Parse(string code)
+            public Match MatchGrammar(string code)
             {
-                List<Expression> operands = ScriptGrammar.ParseOperands(code, null, REGEX, 1);
-                if (operands == null)
-                {
-                    return null;
-                }
-                NotExpression expression = new NotExpression();
-                expression._subExpressions = operands;
-                return expression;
+                return ScriptGrammar.Match(code, null, REGEX);
             }
 
-            public bool CheckGrammar(string code)
+            public Expression Build(Match match)
             {
-                return ScriptGrammar.Check(code, null, REGEX);
-            }
-
-            public Expression Parse(string[] words)
-            {
-                return Parse(string.Join(" ", words));
-            }
-
-            public bool CheckGrammar(string[] words)
-            {
-                return CheckGrammar(string.Join(" ", words));
+                return WithOperands(new NotExpression(), match.Groups[1].Value);
             }
         }
     }

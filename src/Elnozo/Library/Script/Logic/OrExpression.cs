@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using pumpkin.global.help;
 
@@ -20,7 +19,7 @@ namespace Elnozo.Library.Script.Logic
                 || ScriptGrammar.ToBoolean(_subExpressions[1].Evaluate(context));
         }
 
-        internal class OrExpressionParser : IExpressionParser
+        internal class OrExpressionParser : IExpressionParser, IGrammarParser
         {
             public const string REGEX2 = "^([A-Za-z]+\\(@[A-Za-z0-9_]+\\))[ ]*(\\|\\|)[ ]*([A-Za-z]+\\(@[A-Za-z0-9_]+\\))$";
             /// <summary>
@@ -34,31 +33,14 @@ namespace Elnozo.Library.Script.Logic
                 get { return ExpressionPriority.OperatorIntermediate; }
             }
 
-            public Expression Parse(string code)
+            public Match MatchGrammar(string code)
             {
-                List<Expression> operands = ScriptGrammar.ParseOperands(code, REGEX2, REGEX, 1, 3);
-                if (operands == null)
-                {
-                    return null;
-                }
-                OrExpression expression = new OrExpression();
-                expression._subExpressions = operands;
-                return expression;
+                return ScriptGrammar.Match(code, REGEX2, REGEX);
             }
 
-            public bool CheckGrammar(string code)
+            public Expression Build(Match match)
             {
-                return ScriptGrammar.Check(code, REGEX2, REGEX);
-            }
-
-            public Expression Parse(string[] words)
-            {
-                return Parse(string.Join(" ", words));
-            }
-
-            public bool CheckGrammar(string[] words)
-            {
-                return CheckGrammar(string.Join(" ", words));
+                return WithOperands(new OrExpression(), match.Groups[1].Value, match.Groups[3].Value);
             }
         }
     }
