@@ -60,10 +60,11 @@ namespace UnityEngine
 		public static float timeScale { get; set; } = 1f;
 	}
 
-	// Writes to the Console.Out of the moment of the call.
+	// Writes to the Console.Out of the moment of the call. Always a release build: the game's
+	// development-only branches (such as its purchase mock-up) stay off.
 	public static class Debug
 	{
-		public static bool isDebugBuild { get; set; }
+		public static bool isDebugBuild { get { return false; } }
 
 		public static void Log(object message)
 		{
