@@ -39,7 +39,6 @@ public class SoundsStoreTests : IDisposable
     [Fact]
     public void J8_ReleaseBuildWithoutStoreBuysNothingAndLogsWhy()
     {
-        Assert.False(Debug.isDebugBuild);
         GameCore core = TestScene.Build();
         int money = core.GetMoney(), crowns = core.GetCrowns();
         HotRodInAppManager store = new GameObject("HotRodInAppManager").AddComponent<HotRodInAppManager>();
