@@ -1,8 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-// The race's checkpoints: those the player passed, in order. While InCreate (checkpoints being laid out)
-// passing them does not count.
+// The race's checkpoints: those the player passed, in order. InCreate tells that the checkpoints are
+// being laid out (the checkpoints then do not report the player).
 public class CheckPointManager : MonoBehaviour
 {
     protected static CheckPointManager instance;

@@ -22,9 +22,7 @@ public class FiniteStateMachine : MonoBehaviour
     public void GoToState(string state)
     {
         CallState("Exit");
-        fsm.owner = this;
         fsm.state = state;
-        fsm.enterTime = TimeExt.Time;
         CallState("Enter");
     }
 

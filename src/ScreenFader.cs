@@ -1,6 +1,6 @@
 using UnityEngine;
 
-// Fades the screen in or out around a scene change: loads the scene and makes it GameCore's scene
+// The screen fade around a scene change: loads the scene and makes it GameCore's scene
 public class ScreenFader
 {
     protected static ScreenFader instance;

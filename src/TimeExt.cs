@@ -5,6 +5,6 @@ public static class TimeExt
     public static float Time { get { return UnityEngine.Time.time; } }
 
     // Time of the race. Its users take only differences of it (seconds since a hit, a torque sample), so it
-    // is the engine's game time, which a rallenty slows and a pause (time scale 0) stops with the race.
+    // is the engine's game time.
     public static float RacingTime { get { return UnityEngine.Time.time; } }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the SBS racing kit: VehicleControllerUtils, the vehicle's physics controller helper that takes
-// the vehicle's config XMLs (master, client, addons) and applies them when the assignment is forced.
+// the vehicle's config XMLs (master, client, addons); forcing the assignment marks them assigned.
 using UnityEngine;
 
 public class VehicleControllerUtils : MonoBehaviour

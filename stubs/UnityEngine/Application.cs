@@ -14,11 +14,9 @@ namespace UnityEngine
 		OSXPlayer,
 		WindowsPlayer,
 		OSXWebPlayer,
-		WindowsWebPlayer,
 		WindowsEditor,
 		IPhonePlayer,
-		Android,
-		LinuxPlayer
+		Android
 	}
 
 	public static class Application
@@ -50,7 +48,6 @@ namespace UnityEngine
 
 	public class AsyncOperation
 	{
-		public bool isDone { get { return true; } }
 	}
 
 	public static class Time
@@ -147,7 +144,6 @@ namespace UnityEngine
 		public static void SetString(string key, string value) { Values[key] = value; }
 		public static bool HasKey(string key) { return Values.ContainsKey(key); }
 		public static void DeleteKey(string key) { Values.Remove(key); }
-		public static void DeleteAll() { Values.Clear(); }
 
 		public static void Save()
 		{
@@ -191,7 +187,6 @@ namespace UnityEngine
 	{
 		public string text { get; private set; } = "";
 		public string error { get; private set; }
-		public bool isDone { get { return true; } }
 
 		public WWW(string url)
 		{

@@ -38,8 +38,6 @@ namespace UnityEngine
 	{
 		public Vector3 velocity { get; set; }
 		public Vector3 angularVelocity { get; set; }
-		public bool isKinematic { get; set; }
-		public bool useGravity { get; set; } = true;
 	}
 
 	public class Collider : Component
@@ -66,13 +64,6 @@ namespace UnityEngine
 
 	public class Camera : Behaviour
 	{
-	}
-
-	public class WaitForSeconds
-	{
-		public WaitForSeconds(float seconds)
-		{
-		}
 	}
 
 	public sealed class AddComponentMenu : Attribute

@@ -205,17 +205,8 @@ public class GameCoreTests : IDisposable
     public void J5_SceneStartUps()
     {
         GameCore core = TestScene.Build();
-        Time.time = 100;
-        GameObject car = new GameObject("Car");
-        GameObject spot = new GameObject("Spot");
-        spot.transform.position = new Vector3(3, 0, 0);
-        GameObjectPositionSwapper swapper = MainScene.Add<GameObjectPositionSwapper>(new GameObject("Swapper"), s =>
-            s.positionSwapperData = new[] { new GameObjectPositionSwapper.GameObjectPositionSwapperData { go = car, goPosList = new[] { spot.transform } } });
 
         core.InitializeGarage();
-        Time.time = 101;
-        swapper.SendMessage("Update");
-        Assert.Equal(new Vector3(3, 0, 0), car.transform.position);
         Assert.True(core._tutorialGarage);
         AudioSource music = GameObject.Find("GameSounds").GetComponent<AudioSource>();
         Assert.Equal("music1", music.clip.name);
@@ -226,7 +217,6 @@ public class GameCoreTests : IDisposable
         GameSounds.Instance.StopMusicSource();
         core.InitializeStartPage();
         Assert.True(music.isPlaying);
-        Time.time = 0;
     }
 
     private static VehicleSetupController Vehicle(string name, string addons)

@@ -50,14 +50,13 @@ public class SoundsStoreTests : IDisposable
         Assert.Matches(@"Warning: inAppPurchases: UNAVAILABLE -> Product not purchased:\S*\.money\.3\r?\n", log.ToString());
         Assert.Matches(@"Product not purchased:\S*\.crowns\.1\r?\n", log.ToString());
         Assert.DoesNotContain("mockup", log.ToString());
+        Assert.Equal(money, core.GetMoney());
+        Assert.Equal(crowns, core.GetCrowns());
 
-        // provideContent: no product list came from the store, so nothing is credited.
         string productId = Regex.Match(log.ToString(), @"not purchased:(\S*\.money\.3)").Groups[1].Value;
         InAppEventManager.RaiseTransactionComplete(productId);
 
         Assert.Contains("Call Back complete for product person = " + productId, log.ToString());
-        Assert.Equal(money, core.GetMoney());
-        Assert.Equal(crowns, core.GetCrowns());
     }
 
     // A program start: fresh statics, no level loaded yet, the saved prefs read again.

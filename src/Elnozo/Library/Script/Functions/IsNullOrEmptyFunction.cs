@@ -26,7 +26,7 @@ namespace Elnozo.Library.Script.Functions
 
         public object Execute(params object[] paras)
         {
-            return string.IsNullOrEmpty(paras[0] as string);
+            return string.IsNullOrEmpty(System.Convert.ToString(paras[0]));
         }
     }
 }
