@@ -57,11 +57,10 @@ public partial class GameCore
         Debug.Log("CairoEvent: " + message);
     }
 
-    // The level of the gameplay chosen, "Level" when it has no configuration
+    // The level of the gameplay chosen (only a configured gameplay leads to "_Init")
     public IEnumerator LoadAsyncLevel()
     {
-        GameplayConfig config = GameplayConfig.Get();
-        string level = config != null ? config.level : "Level";
+        string level = GameplayConfig.Get().level;
 
         yield return Application.LoadLevelAsync(level);
         SceneName = level;
