@@ -1,5 +1,3 @@
-using UnityEngine;
-
 // Posts game events to the scene: each alive object receives the event's message
 public class EventManager
 {
@@ -24,8 +22,7 @@ public class EventManager
 
     public void PostEvent(string eventName, Target target)
     {
-        foreach (GameObject go in Object.FindObjectsOfType<GameObject>())
-            go.SendMessage(eventName);
+        ReceiverMessages.Broadcast(null, eventName);
     }
 
     // The ended scene's manager is dropped; the next scene gets a new one
