@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine (UnityEngine): not the engine. Plain objects with no rendering or physics:
 // a scene registry of alive GameObjects, a parent/child Transform hierarchy, components added with
 // AddComponent (Awake called at once, or when an inactive object is activated), SendMessage through reflection, lazy timed Destroy and
-// StartCoroutine running a routine to its end at once.
+// StartCoroutine running a routine to its end at once. Destroy(obj) called inside an engine callback (Awake, Start, Update, OnDestroy,
+// anything reached through SendMessage or AddComponent) takes effect when the outermost callback returns; from outside one, at once.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -16,6 +17,8 @@ namespace UnityEngine
 		private string _name = "";
 		internal bool _destroyed;
 		internal float _destroyAt = -1f;
+		internal static int _callbackDepth;
+		private static readonly List<Object> _pendingDestroy = new List<Object>();
 
 		public virtual string name { get { return _name; } set { _name = value; } }
 
@@ -40,8 +43,25 @@ namespace UnityEngine
 
 		public static void Destroy(Object obj)
 		{
-			if ((object)obj != null)
+			if ((object)obj == null)
+				return;
+			if (_callbackDepth > 0)
+				_pendingDestroy.Add(obj);
+			else
 				obj.DestroyNow();
+		}
+
+		// Ends an engine callback; when the outermost one returns, the destructions it asked for are carried out.
+		internal static void EndCallback()
+		{
+			if (--_callbackDepth > 0)
+				return;
+			while (_pendingDestroy.Count > 0)
+			{
+				Object obj = _pendingDestroy[0];
+				_pendingDestroy.RemoveAt(0);
+				obj.DestroyNow();
+			}
 		}
 
 		public static void Destroy(Object obj, float t)
@@ -309,20 +329,23 @@ namespace UnityEngine
 					Type p = method.GetParameters()[0].ParameterType;
 					args = new object[] { value ?? (p.IsValueType ? Activator.CreateInstance(p) : null) };
 				}
-				object result;
+				_callbackDepth++;
 				try
 				{
-					result = method.Invoke(target, args);
+					IEnumerator routine = method.Invoke(target, args) as IEnumerator;
+					MonoBehaviour mb = target as MonoBehaviour;
+					if (routine != null && mb != null)
+						mb.StartCoroutine(routine);
 				}
 				catch (TargetInvocationException e)
 				{
 					ExceptionDispatchInfo.Capture(e.InnerException).Throw();
 					throw;
 				}
-				IEnumerator routine = result as IEnumerator;
-				MonoBehaviour mb = target as MonoBehaviour;
-				if (routine != null && mb != null)
-					mb.StartCoroutine(routine);
+				finally
+				{
+					EndCallback();
+				}
 				return;
 			}
 		}

@@ -62,6 +62,7 @@ public class SoundsStoreTests : IDisposable
     // A program start: fresh statics, no level loaded yet, the saved prefs read again.
     private static void StartRateIt()
     {
+        UnityEngine.Object.Destroy(GameObject.Find("HotRodRateIt"));
         Static(typeof(HotRodRateIt), "instance").SetValue(null, null);
         Application.LoadLevel("");
         PlayerPrefs.FilePath = PlayerPrefs.FilePath;
@@ -102,6 +103,11 @@ public class SoundsStoreTests : IDisposable
 
         EtceteraAndroidManager.RaiseAlertButtonClicked("1");
         Assert.Contains("ExternalCall: rateItAlertButtonClicked(1)", log.ToString());
+
+        // A second copy (its scene loaded again) destroys itself: one click, one call.
+        new GameObject("HotRodRateIt").AddComponent<HotRodRateIt>();
+        EtceteraAndroidManager.RaiseAlertButtonClicked("2");
+        Assert.Single(Regex.Matches(log.ToString(), @"rateItAlertButtonClicked\(2\)"));
     }
 
     [Fact]
