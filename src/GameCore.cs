@@ -233,8 +233,11 @@ public partial class GameCore : MonoBehaviour
         proposalManager = new ProposalManager();
         CreateManagers();
 
-        ConnectivityLog.Instance.MinLevel = ConnectivityLog.Debug;
-        Connectivity.UseTestServer = true;
+        if (Debug.isDebugBuild)
+        {
+            ConnectivityLog.Instance.MinLevel = ConnectivityLog.Debug;
+            Connectivity.UseTestServer = true;
+        }
         CairoEventManager.Instance.Register("Base", new CairoEventCallback(CairoEvent));
 
         StartGame();
@@ -293,7 +296,7 @@ public partial class GameCore : MonoBehaviour
     {
         int i = 0;
 
-        while (userProfile.playerCar.addons[userProfile.playerCar.selectedBaseModel].consumables.Count > i)
+        while (userProfile.playerCar.durability == 0 && userProfile.playerCar.addons[userProfile.playerCar.selectedBaseModel].consumables.Count > i)
         {
             if (userProfile.playerCar.addons[userProfile.playerCar.selectedBaseModel].consumables[i].equipped == "yes")
             {
@@ -307,7 +310,7 @@ public partial class GameCore : MonoBehaviour
 
         i = 0;
 
-        if (userProfile.rentingCar.ID != "NullCar")
+        if (userProfile.rentingCar.ID != "NullCar" && userProfile.rentingCar.durability == 0)
             while (userProfile.rentingCar.addons[userProfile.rentingCar.selectedBaseModel].consumables.Count > i)
             {
                 if (userProfile.rentingCar.addons[userProfile.rentingCar.selectedBaseModel].consumables[i].equipped == "yes")
@@ -518,7 +521,7 @@ public partial class GameCore : MonoBehaviour
         PlayerPrefs.DeleteKey("tutorialSpecialDrift");
         PlayerPrefs.DeleteKey("tutorialSpecialSlalom");
         PlayerPrefs.DeleteKey("tutorialSpecialCrash");
-        PlayerPrefs.DeleteKey("tutorialSpecialFireRamp");
+        PlayerPrefs.DeleteKey("tutorialSpecialRamp");
         PlayerPrefs.DeleteKey("tutorialSpecialTwoWheels");
         PlayerPrefs.DeleteKey("tutorialSpecialTimeattack");
         PlayerPrefs.DeleteKey("tutorialOldSalesman");
@@ -562,8 +565,8 @@ public partial class GameCore : MonoBehaviour
 
         _money = PlayerPrefs.GetInt("money", 0);
         _crowns = PlayerPrefs.GetInt("crowns", 0);
-        Respect = PlayerPrefs.GetInt("respect", 0);
-        Stars = PlayerPrefs.GetInt("stars", 0);
+        _respect = PlayerPrefs.GetInt("respect", 0);
+        _stars = PlayerPrefs.GetInt("stars", 0);
 
         showRoom = new ShowRoom();
 

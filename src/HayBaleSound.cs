@@ -13,7 +13,7 @@ public class HayBaleSound : MonoBehaviour
         sndSource = gameObject.AddComponent<AudioSource>();
 
         sndSource.clip = sndClip;
-        sndSource.volume = 0f;
+        sndSource.volume = volumeCoeff;
         sndSource.minDistance = 1; // ok for streaming
     }
 

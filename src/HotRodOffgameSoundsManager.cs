@@ -109,7 +109,7 @@ public partial class HotRodOffgameSoundsManager : MonoBehaviour {
 	protected bool episodeChanging;
 
 	protected float garageSoundsTimer = 0.0f;
-	protected float nextGarageSoundTime = 0.0f;
+	protected float nextGarageSoundTime = float.MaxValue;
 	
 	protected bool mainMusicPlaying = false;
 	
@@ -221,14 +221,12 @@ public partial class HotRodOffgameSoundsManager : MonoBehaviour {
         {
             if (AppSettings.isLowSystem())
             {
-                offgameSources[(int)gsid].clip = garage_sound[garageSoundsIndex[0]];
-                offgameSources[(int)gsid].PlayOneShot(offgameSources[(int)gsid].clip);
+                offgameSources[(int)gsid].PlayOneShot(garage_sound[garageSoundsIndex[0]]);
             }
             else
             {
                 gsid = GetNextFreeSource();
-                offgameSources[(int)gsid].clip = garage_sound[garageSoundsIndex[0]];
-                offgameSources[(int)gsid].PlayOneShot(offgameSources[(int)gsid].clip);
+                offgameSources[(int)gsid].PlayOneShot(garage_sound[garageSoundsIndex[0]]);
             }
         }	
 		
@@ -256,7 +254,7 @@ public partial class HotRodOffgameSoundsManager : MonoBehaviour {
 	public void StopGarageSounds()
 	{	
 		garageSoundsTimer = 0.0f;
-		nextGarageSoundTime = 0.0f;
+		nextGarageSoundTime = float.MaxValue;
 	}
 
 	public void StopLoopSounds()

@@ -84,6 +84,7 @@ public class HotRodRateIt : MonoBehaviour
         else
         {
             Destroy(gameObject);
+            return;
         }
         
 		gameVersion = PlayerPrefs.HasKey("RateItVersion")			? PlayerPrefs.GetString("RateItVersion")		: "";
@@ -97,12 +98,12 @@ public class HotRodRateIt : MonoBehaviour
 		bool isPlayerVersionUpToDate = gameVersion == Application.loadedLevelName;
 		bool isSessionValid = sessionCounter >= maxShownPerSession;
 
+		playsCounter = PlayerPrefs.HasKey("RateItPlaysCounter")			? PlayerPrefs.GetInt("RateItPlaysCounter")			: 0;
+		playsThreshold = PlayerPrefs.HasKey("RateItPlaysThreshold")		? PlayerPrefs.GetInt("RateItPlaysThreshold")		: thresholdIncrement;
+		shownCounter = PlayerPrefs.HasKey("RateItShownCounter")			? PlayerPrefs.GetInt("RateItShownCounter")			: 0;			
+
 		if (neverShown || (isSessionValid && isPlayerVersionUpToDate))
 		{
-			playsCounter = PlayerPrefs.HasKey("RateItPlaysCounter")			? PlayerPrefs.GetInt("RateItPlaysCounter")			: 0;
-			playsThreshold = PlayerPrefs.HasKey("RateItPlaysThreshold")		? PlayerPrefs.GetInt("RateItPlaysThreshold")		: thresholdIncrement;
-			shownCounter = PlayerPrefs.HasKey("RateItShownCounter")			? PlayerPrefs.GetInt("RateItShownCounter")			: 0;			
-
 			// Example: plays 3, threshold 3, shown 0 gives threshold 6 and shown 1, and a popup is
 			// requested. Once shown reaches the cap, the threshold is pinned to the current play
 			// count.

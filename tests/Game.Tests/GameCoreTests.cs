@@ -29,6 +29,7 @@ public class GameCoreTests : IDisposable
         GameCore core = TestScene.Build();
 
         Assert.False(Connectivity.IsOnline);
+        Assert.False(Connectivity.UseTestServer);
         Assert.Equal(10, core.showRoom.cars.Count);
         Assert.Equal(new[] { "P_FIRST_RACE", "P_DRIFT_CHALLENGE" }, core.proposalManager.proposals.ConvertAll(p => p.id));
         Assert.Equal(new[] { "M_FIRST_RACE", "M_DRIFT" }, core.proposalManager.episodes[0].missions);
@@ -89,8 +90,11 @@ public class GameCoreTests : IDisposable
         core.Stars = 2;
         core.gameObject.SendMessage("OnApplicationQuit");
         PlayerPrefs.Save();
+        int totalStars = Achievements.TotalCollectedStars;
 
+        // Saved stars read at launch are no new gain.
         core = TestScene.Build(restart: true);
+        Assert.Equal(totalStars, Achievements.TotalCollectedStars);
         Assert.Equal(500, core.GetMoney());
         Assert.Equal(7, core.GetCrowns());
         Assert.Equal(2, core.GetStars());

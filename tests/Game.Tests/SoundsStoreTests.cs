@@ -119,13 +119,15 @@ public class SoundsStoreTests : IDisposable
         Assert.Equal(3, Pref("ShownCounter"));
         Assert.Equal(9, Pref("PlaysThreshold"));
 
-        // Saved version not the loaded level's name, or fewer sessions than the cap: no prompt.
+        // Saved version not the loaded level's name, or fewer sessions than the cap: no prompt,
+        // and the saved counters stay.
         SaveRateIt("1.0", 3, 3, 0, 5);
         StartRateIt();
         Assert.Equal(0, Pref("ShownCounter"));
-        SaveRateIt("", 3, 3, 0, 2);
+        SaveRateIt("", 3, 3, 1, 2);
         StartRateIt();
-        Assert.Equal(0, Pref("ShownCounter"));
+        Assert.Equal(1, Pref("ShownCounter"));
+        Assert.Equal(3, Pref("PlaysCounter"));
     }
 
     [Fact]
@@ -198,6 +200,14 @@ public class SoundsStoreTests : IDisposable
         }
         go.SendMessage("Update");
         Assert.Same(m.garage_sound[0], sources[4].lastOneShotClip);
+        // A source lent to a garage sound keeps its own clip.
+        go.SendMessage("PlayGeneralSound", Sound.ChangeTab);
+        Assert.Same(m.garage_change_tab, sources[0].lastOneShotClip);
+
+        // Stopped, garage sounds stay silent.
+        m.StopGarageSounds();
+        go.SendMessage("Update");
+        Assert.Null(sources[5].lastOneShotClip);
 
         // Fade out over 2 s: halfway at 1 s, silent at 2 s, callback once.
         Time.deltaTime = 0f;
