@@ -5,7 +5,7 @@ using P31.ComponentModel.Cairo.Input;
 using UnityEngine;
 using Xunit;
 
-// J1-J7: GameCore and its managers, joined as the main scene joins them (TestScene).
+// GameCore and its managers, joined as the main scene joins them (TestScene).
 public class GameCoreTests : IDisposable
 {
     private TextWriter console = Console.Out;
@@ -24,7 +24,7 @@ public class GameCoreTests : IDisposable
     private static AudioSource CameraSource => GameObject.Find("GameCamera").GetComponent<AudioSource>();
 
     [Fact]
-    public void J1_BootOfflineLoadsTheDataFiles()
+    public void BootOfflineLoadsTheDataFiles()
     {
         GameCore core = TestScene.Build();
 
@@ -48,7 +48,7 @@ public class GameCoreTests : IDisposable
     }
 
     [Fact]
-    public void J1_BootOnlineFetchesTheXmlsFromTheServer()
+    public void BootOnlineFetchesTheXmlsFromTheServer()
     {
         string server = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
         Directory.CreateDirectory(server);
@@ -68,7 +68,7 @@ public class GameCoreTests : IDisposable
     }
 
     [Fact]
-    public void J2_ProgressIsSavedOnPauseAndQuitAndReadAfterARestart()
+    public void ProgressIsSavedOnPauseAndQuitAndReadAfterARestart()
     {
         GameCore core = TestScene.Build();
         core.AddMoney(500);
@@ -102,7 +102,7 @@ public class GameCoreTests : IDisposable
     }
 
     [Fact]
-    public void J3_WalletAndJingles()
+    public void WalletAndJingles()
     {
         GameCore core = TestScene.Build();
         core.AddMoney(1000);
@@ -128,7 +128,7 @@ public class GameCoreTests : IDisposable
     }
 
     [Fact]
-    public void J4_SceneFlow()
+    public void SceneFlow()
     {
         GameCore core = TestScene.Build();
 
@@ -206,7 +206,7 @@ public class GameCoreTests : IDisposable
     }
 
     [Fact]
-    public void J5_SceneStartUps()
+    public void SceneStartUps()
     {
         GameCore core = TestScene.Build();
 
@@ -234,7 +234,7 @@ public class GameCoreTests : IDisposable
     }
 
     [Fact]
-    public void J6_RaceSetupConfiguresTheRentedAndTheEventCar()
+    public void RaceSetupConfiguresTheRentedAndTheEventCar()
     {
         GameCore core = TestScene.Build();
         core.userProfile.rentingCar = core.userProfile.cars[0];
@@ -268,7 +268,7 @@ public class GameCoreTests : IDisposable
     }
 
     [Fact]
-    public void J7_EndOfRaceSavesTheCarsAndAWreckLosesItsEquippedConsumables()
+    public void EndOfRaceSavesTheCarsAndAWreckLosesItsEquippedConsumables()
     {
         GameCore core = TestScene.Build();
         core.OnEndRace();

@@ -8,7 +8,7 @@ using Xunit;
 using Sound = HotRodOffgameSoundsManager.OffgameSound;
 using Loop = HotRodOffgameSoundsManager.OffgameLoopSound;
 
-// J8 store, J9 rate-it, J10 notifications, J11 menu sounds, J12 race sounds.
+// The store, the rate-it prompt, notifications, menu sounds and race sounds.
 public class SoundsStoreTests : IDisposable
 {
     private TextWriter console = Console.Out;
@@ -37,7 +37,7 @@ public class SoundsStoreTests : IDisposable
     private static AudioClip Clip(string name) => new AudioClip { name = name };
 
     [Fact]
-    public void J8_ReleaseBuildWithoutStoreBuysNothingAndLogsWhy()
+    public void ReleaseBuildWithoutStoreBuysNothingAndLogsWhy()
     {
         GameCore core = TestScene.Build();
         int money = core.GetMoney(), crowns = core.GetCrowns();
@@ -82,7 +82,7 @@ public class SoundsStoreTests : IDisposable
     }
 
     [Fact]
-    public void J9_PromptRequestedOnThirdPlayAndAlertButtonCallsThePage()
+    public void PromptRequestedOnThirdPlayAndAlertButtonCallsThePage()
     {
         StartRateIt();
         GameObject rateIt = GameObject.Find("HotRodRateIt");
@@ -131,7 +131,7 @@ public class SoundsStoreTests : IDisposable
     }
 
     [Fact]
-    public void J10_PauseOnMobileSchedulesNotifications()
+    public void PauseOnMobileSchedulesNotifications()
     {
         FieldInfo count = Static(typeof(HotRodSocial), "numDelayedNotifications");
         count.SetValue(null, 0);
@@ -170,7 +170,7 @@ public class SoundsStoreTests : IDisposable
     }
 
     [Fact]
-    public void J11_MenuSoundsSourcesGarageRotationAndMusicFade()
+    public void MenuSoundsSourcesGarageRotationAndMusicFade()
     {
         HotRodOffgameSoundsManager m = MenuSounds(out AudioSource[] sources);
         GameObject go = m.gameObject;
@@ -278,7 +278,7 @@ public class SoundsStoreTests : IDisposable
     }
 
     [Fact]
-    public void J12_RaceSoundsOnCameraAtFxVolumeAndMusicClips()
+    public void RaceSoundsOnCameraAtFxVolumeAndMusicClips()
     {
         GameCore core = TestScene.Build();
         AudioSource camera = GameCamera.Instance.GetComponent<AudioSource>();
