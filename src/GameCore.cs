@@ -354,7 +354,6 @@ public partial class GameCore : MonoBehaviour
         string vehicleId;
         TextAsset confMCC;
         TextAsset confClient;
-        TextAsset confGfxClient;
 
         if (userProfile.rentingCar.ID != "NullCar")
         {
@@ -374,7 +373,6 @@ public partial class GameCore : MonoBehaviour
 
                     confMCC = vc.xmlConfigGfx;
                     confClient = vc.xmlConfig;
-                    confGfxClient = vc.xmlConfigGfx;
 
                     foreach (TextAsset conf in VehicleMaster.Instance.configs)
                         if (vehicleId == conf.name)
@@ -411,7 +409,6 @@ public partial class GameCore : MonoBehaviour
         string vehicleId;
         TextAsset confMCC;
         TextAsset confClient;
-        TextAsset confGfxClient;
         int idIndex = enemy._currentIndex;
 
         vehicleId = enemy._cars._entries[idIndex]._strVehicleType;
@@ -430,7 +427,6 @@ public partial class GameCore : MonoBehaviour
 
                 confMCC = vc.xmlConfigGfx;
                 confClient = vc.xmlConfig;
-                confGfxClient = vc.xmlConfigGfx;
 
                 foreach (TextAsset conf in VehicleMaster.Instance.configs)
                     if (vehicleId == conf.name)

@@ -180,19 +180,19 @@ public partial class HotRodInAppManager : MonoBehaviour
                     {
                         string value = productIdentifier;
 
-                        int p1 = value.LastIndexOf(".");
-                        int size = value.Length - (p1 + 1);
+                        int lastDot = value.LastIndexOf(".");
+                        int size = value.Length - (lastDot + 1);
 
-                        GameCore.Instance.AddMoney(Convert.ToInt32(value.Substring(p1 + 1, size)));
+                        GameCore.Instance.AddMoney(Convert.ToInt32(value.Substring(lastDot + 1, size)));
                     }
                     else if (crownsIdsByButtonIndex.ContainsValue(productIdentifier))
                     {
                         string value = productIdentifier;
 
-                        int p1 = value.LastIndexOf(".");
-                        int size = value.Length - (p1 + 1);
+                        int lastDot = value.LastIndexOf(".");
+                        int size = value.Length - (lastDot + 1);
 
-                        GameCore.Instance.AddCrowns(Convert.ToInt32(value.Substring(p1 + 1, size)));
+                        GameCore.Instance.AddCrowns(Convert.ToInt32(value.Substring(lastDot + 1, size)));
                     }
                     else
                     {

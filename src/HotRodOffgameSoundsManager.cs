@@ -221,12 +221,12 @@ public partial class HotRodOffgameSoundsManager : MonoBehaviour {
         {
             if (AppSettings.isLowSystem())
             {
-                offgameSources[(int)gsid].PlayOneShot(garage_sound[garageSoundsIndex[0]]);
+                offgameSources[gsid].PlayOneShot(garage_sound[garageSoundsIndex[0]]);
             }
             else
             {
                 gsid = GetNextFreeSource();
-                offgameSources[(int)gsid].PlayOneShot(garage_sound[garageSoundsIndex[0]]);
+                offgameSources[gsid].PlayOneShot(garage_sound[garageSoundsIndex[0]]);
             }
         }	
 		

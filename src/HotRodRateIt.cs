@@ -92,7 +92,7 @@ public class HotRodRateIt : MonoBehaviour
 
 		// With no stored shown counter the prompt path is taken whatever the version or session
 		// count.
-		bool neverShown = PlayerPrefs.HasKey("RateItShownCounter")	? false											: true;
+		bool neverShown = !PlayerPrefs.HasKey("RateItShownCounter");
 
 		// The stored value is compared with the name of the scene that is currently loaded.
 		bool isPlayerVersionUpToDate = gameVersion == Application.loadedLevelName;

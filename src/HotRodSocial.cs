@@ -129,10 +129,10 @@ public class HotRodSocial : MonoBehaviour
         {
             // Schedule other notifications, randomly
             int idx;
-            int num = (int)Mathf.Clamp((int)numDelayedNotifications/2, 0, notificationStrings.Count * 2);
+            int num = Mathf.Clamp(numDelayedNotifications/2, 0, notificationStrings.Count * 2);
             do
             {
-                idx = (int)UnityEngine.Random.Range(2, notificationStrings.Count);
+                idx = UnityEngine.Random.Range(2, notificationStrings.Count);
                 ScheduleNotificationWithSafeTimeSpan(notificationStrings[idx], DAY_SECONDS * idx);
                 --num;
             } while (num > 0);
