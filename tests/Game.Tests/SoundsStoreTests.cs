@@ -161,7 +161,7 @@ public class SoundsStoreTests : IDisposable
             foreach (FieldInfo f in typeof(HotRodOffgameSoundsManager).GetFields())
                 if (f.FieldType == typeof(AudioClip))
                     f.SetValue(c, Clip(f.Name));
-            for (int i = 0; i < 4; ++i)
+            for (int i = 0; i < c.garage_sound.Length; ++i)
                 c.garage_sound[i] = Clip("garage_sound" + i);
         });
         m.SendMessage("Start");
@@ -281,14 +281,14 @@ public class SoundsStoreTests : IDisposable
     public void RaceSoundsOnCameraAtFxVolumeAndMusicClips()
     {
         GameCore core = TestScene.Build();
-        AudioSource camera = GameCamera.Instance.GetComponent<AudioSource>();
+        AudioSource cameraSource = GameCamera.Instance.GetComponent<AudioSource>();
         GameSounds sounds = GameSounds.Instance;
         GameOptions.MuteFXSound = 0.5f;
 
         sounds.StopMusicSource();
         core.GoToReward();
-        Assert.Same(sounds.clickClip, camera.lastOneShotClip);
-        Assert.Equal(0.5f, camera.lastOneShotVolume);
+        Assert.Same(sounds.clickClip, cameraSource.lastOneShotClip);
+        Assert.Equal(0.5f, cameraSource.lastOneShotVolume);
 
         sounds.hayBaleClip = Clip("hayBale");
         GameObject prop = new GameObject("Prop");
